@@ -11,7 +11,6 @@ using ZwSoft.ZwCAD.Geometry;
 
 using ZWCAD.Cylaria.PowerPlugin.SystemFunction.Test;
 
-using ZWCAD.Cylaria.PowerPlugin.SystemCommon.PowerJigManager;
 
 
 namespace CommandCalling

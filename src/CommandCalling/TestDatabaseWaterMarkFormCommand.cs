@@ -7,7 +7,6 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.EditorInput;
 
-using CKB.DotNet.ZwCAD.CSharpLib.EntitySelecter;
 using ZWCAD.Cylaria.PowerPlugin.SystemFunction.Test;
 
 namespace CommandCalling

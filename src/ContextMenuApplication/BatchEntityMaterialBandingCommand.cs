@@ -3,7 +3,6 @@ using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Runtime;
-using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.Windows;
 using ZWCAD.Cylaria.PowerPlugin.Global.SystemFunction.BatchEntityMaterialBanding;
 using MsgForm = CKB.DotNet.ZwCAD.CSharpLib.MessageForm.WarningForm;

@@ -8,7 +8,6 @@ using CKB.DotNet.ZwCAD.CSharpLib.MessageForm;
 using ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.DatabaseBlockReference;
 using ZWCAD.Cylaria.PowerPlugin.Global.SystemFunction.EditSummaryTable;
 using GlobalSystem=ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.PowerSystem;
-using ZWCAD.Cylaria.PowerPlugin.Global.SystemDataSource.SummaryTableDetail;
 
 namespace ContextMenuApplication
 {

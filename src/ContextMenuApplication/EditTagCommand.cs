@@ -1,7 +1,6 @@
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
-using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Windows;
 using ZwSoft.ZwCAD.ApplicationServices;

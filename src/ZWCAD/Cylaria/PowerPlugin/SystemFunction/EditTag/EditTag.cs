@@ -2,7 +2,6 @@ using System;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
-using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Windows;
 using ZwSoft.ZwCAD.ApplicationServices;
@@ -14,7 +13,6 @@ using CKB.DotNet.ZwCAD.CSharpLib.CadTransaction;
 using CKB.DotNet.ZwCAD.CSharpLib.Block;
 using CKB.DotNet.ZwCAD.CSharpLib.MessageForm;
 using CKB.DotNet.CSharpLib.StringHandler;
-using CKB.DotNet.CSharpLib.DateTimeHandler;
 
 namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
 {

@@ -2,7 +2,6 @@ using System;
 using ZwSoft.ZwCAD.Runtime;
 using ZwSoft.ZwCAD.DatabaseServices;
 using ZwSoft.ZwCAD.EditorInput;
-using ZwSoft.ZwCAD.Colors;
 using ZwSoft.ZwCAD.Geometry;
 using ZwSoft.ZwCAD.Windows;
 using ZwSoft.ZwCAD.ApplicationServices;

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 
 using CKB.DotNet.ZwCAD.CSharpLib.MessageForm;
-using CKB.DotNet.ZwCAD.CSharpLib.DwgCalculator;
 
-using CKB.DotNet.ZwCAD.CSharpLib.CircleCalculatorExtensionMethod;
 
 using ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark;
 

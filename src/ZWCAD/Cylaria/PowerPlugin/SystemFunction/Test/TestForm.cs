@@ -7,10 +7,7 @@ using Newtonsoft.Json;
 using ZwSoft.ZwCAD.DatabaseServices;
 
 using CKB.DotNet.ZwCAD.CSharpLib.MessageForm;
-using CKB.DotNet.ZwCAD.CSharpLib.DwgCalculator;
 
-using CKB.DotNet.ZwCAD.CSharpLib.CircleCalculatorExtensionMethod;
-using ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.WaterMarkHelper;
 
 using ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark;
 

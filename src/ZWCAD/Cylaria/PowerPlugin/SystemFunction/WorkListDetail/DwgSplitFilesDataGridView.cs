@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CKB.DotNet.ZwCAD.CSharpLib.Folder;
 using CKB.DotNet.ZwCAD.CSharpLib.MessageForm;
 using CKB.DotNet.ZwCAD.CSharpLib.DwgFile;
 

@@ -1,4 +1,3 @@
-using ThoughtWorks.QRCode;
 
 namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFQRCode
 {

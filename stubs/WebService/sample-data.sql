@@ -1,0 +1,39 @@
+-- Replacement of the company's web service for this repository: sample rows for the start command.
+-- 一个用户（登录名admin，密码123456，带签名图片）、一个等待转PDF的任务单、一个A3图幅的水印参数。可重复执行。
+-- 图片是4x4像素的PNG。
+
+USE dbo;
+
+REPLACE INTO bridavel_def_user
+    (USER_ID, LOGIN_NAME, PASS_WORD, NATIVE_NAME, v_OFFICE_MOBILE, site_phone, V_PHONE_EXT, FAX, PERSONAL_EMAIL, SIGNATURE_CONTENT)
+VALUES
+    (1, 'admin', '123456', '张三', '13800000000', '010-12345678', '801', '010-12345679', 'zhangsan@example.com',
+     0x89504E470D0A1A0A0000000D4948445200000004000000040802000000269309290000001049444154789C6338C1C000470CC4710051C30C81ED184E820000000049454E44AE426082);
+
+REPLACE INTO bridavel_ps_sj_head
+    (dj_no, project_no, project_code, project_name, project_version, phase, delegate_unit_name, specialty_task_name,
+     is_specialty_disable, plan_end_date, participant_id, participant_name, current_state, wait_print_flag)
+VALUES
+    ('DJ2024001', 'P001', 'ZH01', '示例变电站工程', 'V1', '施工图', '示例供电公司', '电气一次',
+     '否', '2024-12-31 00:00:00', '1', '张三', '设计编制', -1);
+
+DELETE FROM bridavel_ps_sj_activity WHERE dj_no = 'DJ2024001';
+INSERT INTO bridavel_ps_sj_activity (dj_no, from_state_id, activity_by, acitivity_user_name, activity_date)
+VALUES
+    ('DJ2024001', '1203', '1', '张三', '2024-10-01 09:00:00'),
+    ('DJ2024001', '1204', '1', '张三', '2024-10-02 09:00:00'),
+    ('DJ2024001', '1205', '1', '张三', '2024-10-03 09:00:00');
+
+REPLACE INTO DWG_WATERMARK_PARAMETER
+    (row_guid, map_code, center_flag, x_coor, y_coor, rotate_range, transparent_degree, zoom_scale, watermark_position)
+VALUES
+    ('00000000-0000-0000-0000-00000000a003', 'A3', -1, 0, 0, 45, 30, 100, 1);
+
+REPLACE INTO FS_FILE (file_guid, instance_guid, file_kind, folder_id, file_name, file_extension, file_size, upload_date, delete_flag)
+VALUES
+    ('00000000-0000-0000-0000-0000000f0a03', '00000000-0000-0000-0000-00000000a003', 'WaterMark', NULL, 'watermark-a3.png', '.png', 73, NOW(), 0);
+
+REPLACE INTO FS_FILECONTENT (file_guid, file_content)
+VALUES
+    ('00000000-0000-0000-0000-0000000f0a03',
+     0x89504E470D0A1A0A0000000D4948445200000004000000040802000000269309290000001049444154789C6338C1C000470CC4710051C30C81ED184E820000000049454E44AE426082);
