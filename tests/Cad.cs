@@ -40,7 +40,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// 运行命令，返回期间显示的消息框文字
+        /// 在主程序的命令行输入一行（命令或主程序自己的词），返回期间显示的消息框文字
         /// </summary>
         public static List<string> Run(string command, Action<Form> onForm, params string[] answers)
         {
@@ -51,7 +51,7 @@ namespace Tests
             List<string> messages = new List<string>();
             using (DialogWatcher watcher = new DialogWatcher(messages, onForm))
             {
-                Host.RunCommand(command);
+                Host.Execute(command);
             }
             string left;
             while (CadApplication.Input.TryTake(out left))

@@ -39,10 +39,10 @@ namespace CommandCalling {
                 // the form both rely on these values.
                 LocalTaskListHelper.SplitTaskListFolderName(
                                             taskListFileFolder ,
-                                            out danJuBianHao ,
-                                            out xiangMuBianHao ,
-                                            out xiangMuZhangHao ,
-                                            out xiangMuMingCheng );
+                                            ref danJuBianHao ,
+                                            ref xiangMuBianHao ,
+                                            ref xiangMuZhangHao ,
+                                            ref xiangMuMingCheng );
 
                 // The form opens only when the task is found, so the form never gets keys that the
                 // database does not know.

@@ -1,8 +1,9 @@
 -- Replacement of the company's web service for this repository: the database it serves.
--- 数据库dbo，包含插件的SQL用到的全部表和视图（只含读取或写入的列）。可重复执行。
+-- 数据库dbo，包含插件的SQL用到的全部表和视图（只含读取或写入的列）。每次载入都重建数据库。
 -- MariaDB以 --lower-case-table-names=1 启动，表名与SQL Server一样不区分大小写。
 
-CREATE DATABASE IF NOT EXISTS dbo CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+DROP DATABASE IF EXISTS dbo;
+CREATE DATABASE dbo CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
 USE dbo;
 
 -- 用户表：二维码信息（PDFQRCodeDatabaseHelper），登录和姓名（Login、ApproveTaskList），电子签名（UserSignature）
@@ -27,6 +28,7 @@ CREATE TABLE IF NOT EXISTS bridavel_ps_sj_head (
     project_name VARCHAR(255) NOT NULL DEFAULT '',
     project_version VARCHAR(32) NULL,
     phase VARCHAR(64) NULL,
+    specialty_code VARCHAR(32) NULL,
     delegate_unit_name VARCHAR(255) NULL,
     specialty_task_name VARCHAR(255) NULL,
     is_specialty_disable VARCHAR(8) NOT NULL DEFAULT '否',

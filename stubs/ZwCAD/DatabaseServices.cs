@@ -857,6 +857,11 @@ namespace ZwSoft.ZwCAD.DatabaseServices
             return id;
         }
 
+        internal void ReserveHandle(long handle)
+        {
+            nextHandle = Math.Max(nextHandle, handle + 1);
+        }
+
         internal DBObject Find(ObjectId id)
         {
             DBObject dbObject;

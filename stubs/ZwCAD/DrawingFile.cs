@@ -56,6 +56,11 @@ namespace ZwSoft.ZwCAD.DatabaseServices
 
         private static void Load(Database database, JObject file)
         {
+            // 文件中写明的句柄先留出，其他对象的句柄从它们之后开始
+            foreach (JToken handle in file.SelectTokens("$..handle"))
+            {
+                database.ReserveHandle(long.Parse((string)handle, NumberStyles.HexNumber));
+            }
             LayerTable layers = (LayerTable)database.Find(database.LayerTableId);
             foreach (JToken layer in (JArray)file["layers"] ?? new JArray())
             {

@@ -70,7 +70,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
             string file_id = string.Empty;
             LocalTaskListHelper.SplitTaskListFolderName(taskListFolderName,
                 ref corpId, ref projectId, ref folder_id, ref file_id);
-            DataTable AutoTagInfo = (TagDatabase.GetTagInfoDataTable(corpId, projectId, folder_id, file_id));
+            System.Data.DataTable AutoTagInfo = (TagDatabase.GetTagInfoDataTable(corpId, projectId, folder_id, file_id));
             var Project_No = string.Empty;
             var Project_Name = string.Empty;
             var Project_Version = string.Empty;

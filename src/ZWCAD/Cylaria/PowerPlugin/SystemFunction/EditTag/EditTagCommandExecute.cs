@@ -41,8 +41,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
                 ObjectId[] ids = selRes.Value.GetObjectIds();
                 Transaction trans = db.TransactionManager.StartTransaction();
                 // Only the first id is checked; the count test above leaves at most one.
-                bool flagDrawingFrame = DatabaseBlockReference.BlockReferenceType.IsDrawingFrameBlockRef(trans, ids[0]);
-                bool flagSummaryTable = DatabaseBlockReference.BlockReferenceType.IsSummaryTableBlockRef(trans, ids[0]);
+                bool flagDrawingFrame = Global.SystemCommon.DatabaseBlockReference.BlockReferenceType.IsDrawingFrameBlockRef(trans, ids[0]);
+                bool flagSummaryTable = Global.SystemCommon.DatabaseBlockReference.BlockReferenceType.IsSummaryTableBlockRef(trans, ids[0]);
                 if (!flagDrawingFrame && !flagSummaryTable)
                 {
                     InformationForm.Show("没有选择到标准图框，请重新选取！");

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace ZWCAD.Cylaria.PowerPlugin.SystemUIDesign.BJTQ
+namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
 {
-	public class Form5 : System.Windows.Forms.Form
+	public partial class EditTagForm : System.Windows.Forms.Form
 	{
 		private IContainer components = null;
 
@@ -83,7 +83,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemUIDesign.BJTQ
 
 		private System.Windows.Forms.Label label_logo;
 
-		public Form5()
+		public EditTagForm()
 		{
 			InitializeComponent();
 		}
