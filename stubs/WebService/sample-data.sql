@@ -11,10 +11,10 @@ VALUES
      0x89504E470D0A1A0A0000000D4948445200000004000000040802000000269309290000001049444154789C6338C1C000470CC4710051C30C81ED184E820000000049454E44AE426082);
 
 REPLACE INTO bridavel_ps_sj_head
-    (dj_no, project_no, project_code, project_name, project_version, phase, delegate_unit_name, specialty_task_name,
+    (dj_no, project_no, project_code, project_name, project_version, phase, specialty_code, delegate_unit_name, specialty_task_name,
      is_specialty_disable, plan_end_date, participant_id, participant_name, current_state, wait_print_flag)
 VALUES
-    ('DJ2024001', 'P001', 'ZH01', '示例变电站工程', 'V1', '施工图', '示例供电公司', '电气一次',
+    ('DJ2024001', 'P001', 'ZH01', '示例变电站工程', 'V1', '施工图设计', 'DQ', '示例供电公司', '电气一次',
      '否', '2024-12-31 00:00:00', '1', '张三', '设计编制', -1);
 
 DELETE FROM bridavel_ps_sj_activity WHERE dj_no = 'DJ2024001';
