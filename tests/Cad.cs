@@ -76,6 +76,8 @@ namespace Tests
 
         public DialogWatcher(List<string> messages, Action<Form> onForm)
         {
+            // 已经打开的（非模态）窗体不归这次处理
+            seen.UnionWith(System.Windows.Forms.Application.OpenForms.Cast<Form>());
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())

@@ -29,6 +29,24 @@ namespace CKB.DotNet.ZwCAD.CSharpLib.Block
             }
         }
 
+        /// <summary>
+        /// 按块定义中的属性定义给块参照加上属性参照
+        /// </summary>
+        public static void AppendAttributeDefinitionToBlockReference(Transaction trans, BlockTableRecord blockTableRecord, BlockReference blockReference)
+        {
+            foreach (ObjectId id in blockTableRecord)
+            {
+                AttributeDefinition definition = trans.GetObject(id, OpenMode.ForRead) as AttributeDefinition;
+                if (definition != null)
+                {
+                    AttributeReference attribute = new AttributeReference();
+                    attribute.SetAttributeFromBlock(definition, blockReference.BlockTransform);
+                    blockReference.AttributeCollection.AppendAttribute(attribute);
+                    trans.AddNewlyCreatedDBObject(attribute, true);
+                }
+            }
+        }
+
         private static AttributeReference FindAttribute(Transaction trans, ObjectId blockReferenceId, string tag, OpenMode mode)
         {
             BlockReference blockReference = trans.GetObject(blockReferenceId, OpenMode.ForRead) as BlockReference;

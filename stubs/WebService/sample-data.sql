@@ -1,5 +1,5 @@
 -- Replacement of the company's web service for this repository: sample rows for the start command.
--- 一个用户（登录名admin，密码123456，带签名图片）、一个等待转PDF的任务单、一个A3图幅的水印参数。可重复执行。
+-- 一个用户（登录名admin，密码123456，带签名图片）、一个等待转PDF的任务单、三种材料、一个A3图幅的水印参数。可重复执行。
 -- 图片是4x4像素的PNG。
 
 USE dbo;
@@ -23,6 +23,13 @@ VALUES
     ('DJ2024001', '1203', '1', '张三', '2024-10-01 09:00:00'),
     ('DJ2024001', '1204', '1', '张三', '2024-10-02 09:00:00'),
     ('DJ2024001', '1205', '1', '张三', '2024-10-03 09:00:00');
+
+REPLACE INTO bridavel_def_material
+    (m_id, m_code, m_name, m_desc, m_extend_code, m_extend_desc, m_unit_name, m_remark, m_category)
+VALUES
+    (1, 'DL-001', '电力电缆', 'YJV22-8.7/15kV-3x240', 'E01', '铠装', 'm', '', '电缆'),
+    (2, 'JYZ-002', '支柱绝缘子', 'ZSW-40.5/8', 'E02', '瓷质', '只', '', '绝缘子'),
+    (3, 'JD-003', '接地扁钢', '-60x6', 'E03', '热镀锌', 'm', '', '接地');
 
 REPLACE INTO DWG_WATERMARK_PARAMETER
     (row_guid, map_code, center_flag, x_coor, y_coor, rotate_range, transparent_degree, zoom_scale, watermark_position)

@@ -39,6 +39,19 @@ CREATE TABLE IF NOT EXISTS bridavel_ps_sj_head (
     wait_print_flag INT NOT NULL DEFAULT 0
 );
 
+-- 材料表（BatchEntityMaterialBanding）：批量绑定到实体的材料，列同实体扩展字典中的材料数据表
+CREATE TABLE IF NOT EXISTS bridavel_def_material (
+    m_id INT NOT NULL PRIMARY KEY,
+    m_code VARCHAR(64) NOT NULL,
+    m_name VARCHAR(255) NOT NULL,
+    m_desc VARCHAR(255) NULL,
+    m_extend_code VARCHAR(64) NULL,
+    m_extend_desc VARCHAR(255) NULL,
+    m_unit_name VARCHAR(32) NULL,
+    m_remark VARCHAR(255) NULL,
+    m_category VARCHAR(64) NULL
+);
+
 -- 任务单的流转记录：from_state_id 1203校核、1204审核、1205批准
 CREATE TABLE IF NOT EXISTS bridavel_ps_sj_activity (
     activity_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -48,6 +48,21 @@ namespace ZwSoft.ZwCAD.ApplicationServices
         {
             Application.DocumentManager.Close(this);
         }
+
+        /// <summary>
+        /// 锁定文档（非模态窗体修改图形时）；替身中没有并发，锁不做事
+        /// </summary>
+        public DocumentLock LockDocument()
+        {
+            return new DocumentLock();
+        }
+    }
+
+    public class DocumentLock : IDisposable
+    {
+        public void Dispose()
+        {
+        }
     }
 
     /// <summary>

@@ -230,6 +230,25 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public string Layer { get; set; } = "0";
 
         /// <summary>
+        /// 实体的范围：打印时画出的线段端点与文字位置；什么也不画的实体没有范围
+        /// </summary>
+        public Extents3d GeometricExtents
+        {
+            get
+            {
+                ExtentsCanvas canvas = new ExtentsCanvas();
+                Draw(point => point, canvas);
+                if (canvas.Points.Count == 0)
+                {
+                    throw new Runtime.Exception("eInvalidExtents");
+                }
+                return new Extents3d(
+                    new Point3d(canvas.Points.Min(p => p.X), canvas.Points.Min(p => p.Y), canvas.Points.Min(p => p.Z)),
+                    new Point3d(canvas.Points.Max(p => p.X), canvas.Points.Max(p => p.Y), canvas.Points.Max(p => p.Z)));
+            }
+        }
+
+        /// <summary>
         /// 实体按给定变换分解成的线段与文字，供打印使用
         /// </summary>
         internal virtual void Draw(Func<Point3d, Point3d> map, IEntityCanvas canvas)
@@ -244,6 +263,25 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     {
         void Line(Point3d start, Point3d end);
         void Text(Point3d position, double height, string text);
+    }
+
+    /// <summary>
+    /// 收集实体画出的点，求范围用
+    /// </summary>
+    internal class ExtentsCanvas : IEntityCanvas
+    {
+        public readonly List<Point3d> Points = new List<Point3d>();
+
+        public void Line(Point3d start, Point3d end)
+        {
+            Points.Add(start);
+            Points.Add(end);
+        }
+
+        public void Text(Point3d position, double height, string text)
+        {
+            Points.Add(position);
+        }
     }
 
     public class Line : Entity

@@ -82,6 +82,8 @@ namespace ZwSoft.ZwCAD.EditorInput
             this.document = document;
         }
 
+        public Document Document => document;
+
         /// <summary>
         /// 先选后执行的选择集（主程序的 pick 命令设置）
         /// </summary>

@@ -62,6 +62,21 @@ namespace ZwSoft.ZwCAD.Geometry
     }
 
     /// <summary>
+    /// 三维范围
+    /// </summary>
+    public struct Extents3d
+    {
+        public Extents3d(Point3d min, Point3d max)
+        {
+            MinPoint = min;
+            MaxPoint = max;
+        }
+
+        public Point3d MinPoint { get; }
+        public Point3d MaxPoint { get; }
+    }
+
+    /// <summary>
     /// 变换矩阵：缩放、绕Z轴旋转，再平移
     /// </summary>
     public struct Matrix3d

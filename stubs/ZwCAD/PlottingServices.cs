@@ -111,6 +111,7 @@ namespace ZwSoft.ZwCAD.PlottingServices
         private string fileName;
         private Document document;
         private PdfWriter writer;
+        private FileStream stream;
         private PlotInfo pageInfo;
         private PdfContentByte content;
         private double scale;
@@ -125,7 +126,8 @@ namespace ZwSoft.ZwCAD.PlottingServices
 
         public void BeginDocument(PlotInfo info, string documentName, object parameters, int copies, bool plotToFile, string fileName)
         {
-            this.fileName = fileName;
+            // 反斜杠路径（如 c:\DesignTest\x.pdf）在这里也当作文件夹分隔
+            this.fileName = fileName.Replace('\\', '/');
         }
 
         public void BeginPage(PlotPageInfo page, PlotInfo info, bool lastPage, object parameters)
@@ -154,7 +156,8 @@ namespace ZwSoft.ZwCAD.PlottingServices
                 string folder = Path.GetDirectoryName(Path.GetFullPath(fileName));
                 Directory.CreateDirectory(folder);
                 document = new Document(paper, 0, 0, 0, 0);
-                writer = PdfWriter.GetInstance(document, new FileStream(fileName, FileMode.Create));
+                stream = new FileStream(fileName, FileMode.Create);
+                writer = PdfWriter.GetInstance(document, stream);
                 document.Open();
             }
             else
@@ -182,6 +185,7 @@ namespace ZwSoft.ZwCAD.PlottingServices
             if (document != null)
             {
                 document.Close();
+                stream.Dispose();
                 document = null;
             }
         }

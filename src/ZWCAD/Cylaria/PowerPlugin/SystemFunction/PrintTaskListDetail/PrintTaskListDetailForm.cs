@@ -40,8 +40,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
             InitializeComponent();
 
             //初始化表格窗口
-            DesignFilesDataGridView.IntializeDataGridView(this.dataGridView_DesignFiles);
-            PDFSplitFilesDataGridView.IntializeDataGridView(this.dataGridView_SplitPdfFiles);
+            WorkListDetail.DwgDesignFilesDataGridView.IntializeDataGridView(this.dataGridView_DesignFiles);
+            WorkListDetail.DwgSplitFilesDataGridView.IntializeDataGridView(this.dataGridView_SplitPdfFiles);
             DWGCompareDataGridView.InitializeDataGridView(this.dataGridView_Compare);
             PDFCompareDataGridView.InitializeDataGridView(this.dataGridView_PDFCompare);
 
@@ -58,6 +58,11 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
         }
 
         #region 窗口属性
+
+        /// <summary>
+        /// 生成文件名的前缀（子账号名称-）
+        /// </summary>
+        public string CreateFileNameWithoutExtention { get; set; }
 
         /// <summary>
         /// 单据编号

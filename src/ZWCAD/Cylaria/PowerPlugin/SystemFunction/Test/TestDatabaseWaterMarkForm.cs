@@ -73,6 +73,11 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.Test
             // when it is built; an empty table gives an empty grid.
             DataTable my_DataTable = PDFWaterMarkDatabaseHelper.GetWaterMarkParameterDataTable();
             this.dataGridView_WaterMark.DataSource = my_DataTable;
+            // Mono的DataGridView不为byte[]字段生成列，图片列在此补上
+            if (!this.dataGridView_WaterMark.Columns.Contains("file_content"))
+            {
+                this.dataGridView_WaterMark.Columns.Add(new DataGridViewImageColumn { Name = "file_content", HeaderText = "file_content", DataPropertyName = "file_content" });
+            }
         }
 
         /// <summary>

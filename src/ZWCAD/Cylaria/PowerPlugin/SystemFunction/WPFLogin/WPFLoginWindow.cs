@@ -20,7 +20,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WPFLogin
         /// <summary>
         /// 加密密钥
         /// </summary>
-        private const string CryptKey = "CHANGEME";
+        internal const string CryptKey = "CHANGEME";
 
         public WPFLoginWindow()
             : base()

@@ -251,13 +251,13 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList
         private void WorkListForm_Load(object sender,EventArgs e)
         {
             //窗体加载时，查询并绑定数据
-            DataTable dtTaskList = WorkListData.GetTaskListDataTableByParticipantName(this.NativeName);
+            DataTable dtTaskList = PrintTaskList.PrintTaskListStatusData.GetPrintTaskListDataTable(this.NativeName);
             // On a null or empty result the grid is left as it is and nothing tells the user that
             // no tasks were found.
             if (dtTaskList != null&&dtTaskList.Rows.Count!=0)
             {
                 this.dataGridView_TaskList.DataSource = dtTaskList;
-                WorkListDataGridViewReSet.ForColumns(dataGridView_TaskList);
+                PrintTaskList.PrintTaskListStatusReSet.ForColumns(dataGridView_TaskList);
             }
         }
 
@@ -303,7 +303,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList
 
                     // A single shared detail form is reused, so opening another row overwrites the
                     // values shown for the previous one.
-                    WorkListDetail.WorkListDetailForm form = CKB.DotNet.CSharpLib.DesignPattern.GenericSingleton<WorkListDetail.WorkListDetailForm>.CreateInstrance();
+                    PrintTaskListDetail.PrintTaskListDetailForm form = CKB.DotNet.CSharpLib.DesignPattern.GenericSingleton<PrintTaskListDetail.PrintTaskListDetailForm>.CreateInstrance();
                     form.DanJuBianHao = this.mDanJuBianHao;
                     form.XiangMuBianHao = this.mXiangMuBianHao;
                     form.XiangMuZhangHao = this.mXiangMuZhangHao;
@@ -314,6 +314,18 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList
                     form.JiHuaWanChengShiJian = this.mJiHuaWanChengShiJian;
                     form.ZhiXingRen = this.mZhiXingRen;
                     form.DangQianZhuangTai = this.mDangQianZhuangTai;
+                    form.ZhiXingRenId = tempRow.Cells["participant_id"].Value.ToString();
+                    form.PiZhunRenId = tempRow.Cells["pzrid"].Value.ToString();
+                    form.PiZhunRen = tempRow.Cells["pzr"].Value.ToString();
+                    form.ShenHeRenId = tempRow.Cells["shrid"].Value.ToString();
+                    form.ShenHeRen = tempRow.Cells["shr"].Value.ToString();
+                    form.JiaoHeRenId = tempRow.Cells["jhrid"].Value.ToString();
+                    form.JiaoHeRen = tempRow.Cells["jhr"].Value.ToString();
+                    string historyDanJuBianHao = string.Empty;
+                    string historyXiangMuBanBen = string.Empty;
+                    Global.SystemGlobal.DWGCompareManager.HistoryVersionFileManager.HistoryVersionDatabaseHelper.GetHistoryVersion(this.mDanJuBianHao, ref historyDanJuBianHao, ref historyXiangMuBanBen);
+                    form.HistoryDanJuBianHao = historyDanJuBianHao;
+                    form.HistoryXiangMuBanBen = historyXiangMuBanBen;
                     // The file name prefix is the sub-account name followed by "-". For example
                     // "Structure" gives "Structure-".
                     form.CreateFileNameWithoutExtention = this.mZiZhangHaoMingCheng + "-";
@@ -352,11 +364,11 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList
                 string xiangMuMingCheng = this.textBox_ProjectName.Text;
                 // All five text boxes are passed as they stand, so an empty box is sent as an
                 // empty string.
-                DataTable dt = WorkListData.GetTaskListDataTable(userName, danJuBianHao, xiangMuBianHao, xiangMuZhangHao, xiangMuMingCheng);
+                DataTable dt = PrintTaskList.PrintTaskListStatusData.GetPrintTaskListDataTable(userName, danJuBianHao, xiangMuBianHao, xiangMuZhangHao, xiangMuMingCheng);
                 if (dt != null && dt.Rows.Count != 0)
                 {
                     this.dataGridView_TaskList.DataSource = dt;
-                    WorkListDataGridViewReSet.ForColumns(dataGridView_TaskList);
+                    PrintTaskList.PrintTaskListStatusReSet.ForColumns(dataGridView_TaskList);
                 }
             }
             catch (Exception ex)
