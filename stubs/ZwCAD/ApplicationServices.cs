@@ -164,12 +164,6 @@ namespace ZwSoft.ZwCAD.ApplicationServices
             systemVariables[name] = value;
         }
 
-        public static object GetSystemVariable(string name)
-        {
-            object value;
-            return systemVariables.TryGetValue(name, out value) ? value : null;
-        }
-
         public static void AddObjectContextMenuExtension(RXClass rxClass, ContextMenuExtension extension)
         {
             contextMenus.Add(new KeyValuePair<RXClass, ContextMenuExtension>(rxClass, extension));

@@ -312,11 +312,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public bool Closed { get; set; }
         public int NumberOfVertices => Vertices.Count;
 
-        public void AddVertexAt(int index, Point2d point, double bulge, double startWidth, double endWidth)
-        {
-            Vertices.Insert(index, new Point3d(point.X, point.Y, 0));
-        }
-
         public Point3d GetPoint3dAt(int index)
         {
             return Vertices[index];
@@ -350,8 +345,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
     public class AttributeDefinition : DBText
     {
         public string Tag { get; set; } = "";
-        public string Prompt { get; set; } = "";
-
         internal override void Draw(Func<Point3d, Point3d> map, IEntityCanvas canvas)
         {
         }
@@ -463,8 +456,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public string Name { get; set; } = "";
         public bool IsLayout => !LayoutId.IsNull;
         public ObjectId LayoutId { get; internal set; }
-        public bool HasAttributeDefinitions => this.Any(id => Database.Find(id) is AttributeDefinition);
-
         public ObjectId AppendEntity(Entity entity)
         {
             Database database = Database;
@@ -643,11 +634,6 @@ namespace ZwSoft.ZwCAD.DatabaseServices
                 throw new Runtime.Exception("eInvalidInput");
             }
             Rows.Add(row);
-        }
-
-        public string GetColumnNameAt(int index)
-        {
-            return ColumnNames[index];
         }
 
         public DataCell GetCellAt(int row, int column)
