@@ -160,6 +160,7 @@ namespace Tests
 
             Assert.Equal(new[] { "上传完成！" }, Click(detail, "button_UploadTheSplitPdf"));
             Assert.Equal(2, Count("SELECT COUNT(*) FROM FS_FILE WHERE instance_guid = 'DJW1' AND file_kind = 'PDF'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM FS_FILE WHERE instance_guid = 'DJW1' AND file_kind = 'GeneralDWG'"));
             Assert.Equal(0, Count("SELECT wait_print_flag FROM bridavel_ps_sj_head WHERE dj_no = 'DJW1'"));
             using (PdfReader reader = new PdfReader(pdfs[0]))
             {
@@ -171,7 +172,7 @@ namespace Tests
             PutDesignDrawing("DJW1-WP-WC-清单工程", 20);
             Assert.Equal(new[] { "打印完成！" }, Click(detail, "button_SplitPdf"));
             Assert.Equal(new[] { "上传取消！" }, Click(detail, "button_UploadTheSplitPdf", true));
-            Assert.Equal(0, Count("SELECT COUNT(*) FROM FS_FILE WHERE instance_guid = 'DJW1' AND file_kind = 'PDF' AND delete_flag = 0"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM FS_FILE WHERE instance_guid = 'DJW1' AND file_kind IN ('PDF', 'GeneralDWG') AND delete_flag = 0"));
             detail.Close();
         }
 
@@ -179,10 +180,13 @@ namespace Tests
         public void HistoryVersionIsDownloadedComparedConvertedAndUploaded()
         {
             MakeTasks();
-            string history = PutDesignDrawing("DJW1-WP-WC-清单工程", 1);
-            WebServcieDynamicInvoke.InvokeWebServiceMethord("Upload", "UploadDWGGeneralFile", new object[] { "DJW1", "设计图.dwg", ".dwg", File.ReadAllBytes(history), 117 });
+            PutDesignDrawing("DJW1-WP-WC-清单工程", 1);
             PutDesignDrawing("DJW2-WP-WC-清单工程", 2);
-            PrintTaskListDetailForm detail = OpenDetail("DJW2");
+            PrintTaskListDetailForm detail = OpenDetail("DJW1");
+            Assert.Equal(new[] { "打印完成！" }, Click(detail, "button_SplitPdf"));
+            Assert.Equal(new[] { "上传完成！" }, Click(detail, "button_UploadTheSplitPdf"));
+            detail.Close();
+            detail = OpenDetail("DJW2");
             Assert.Equal(new[] { "DJW1", "V1" }, new[] { detail.HistoryDanJuBianHao, detail.HistoryXiangMuBanBen });
             Assert.Equal(new[] { "下载历史版本文件完成！" }, Click(detail, "button_DownLoadHistoryVersion"));
             Assert.Equal(new[] { "图纸比较完成！" }, Click(detail, "button_Compare"));
@@ -197,6 +201,23 @@ namespace Tests
             DataGridView designs = Control<DataGridView>(detail, "dataGridView_DesignFiles");
             typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designs, new object[] { new DataGridViewCellEventArgs(0, 0) });
             Assert.Equal(designs.Rows[0].Cells["my_DesignFilePath"].Value, CadApplication.DocumentManager.MdiActiveDocument.Name);
+            detail.Close();
+        }
+
+        [Fact]
+        public void DetailOpenedWhileAnotherIsOpenShowsItsOwnTask()
+        {
+            MakeTasks();
+            string history = PutDesignDrawing("DJW1-WP-WC-清单工程", 1);
+            WebServcieDynamicInvoke.InvokeWebServiceMethord("Upload", "UploadDWGGeneralFile", new object[] { "DJW1", "设计图.dwg", ".dwg", File.ReadAllBytes(history), 10 });
+            string design = PutDesignDrawing("DJW2-WP-WC-清单工程", 2);
+            OpenDetail("DJW1");
+            PrintTaskListDetailForm detail = OpenDetail("DJW2");
+            Assert.Equal(new[] { design }, Column(detail, "dataGridView_DesignFiles", "my_DesignFilePath"));
+            Assert.True(Control<Button>(detail, "button_Compare").Enabled);
+            detail = OpenDetail("DJW1");
+            Assert.Equal(new[] { history }, Column(detail, "dataGridView_DesignFiles", "my_DesignFilePath"));
+            Assert.False(Control<Button>(detail, "button_Compare").Enabled);
             detail.Close();
         }
     }

@@ -1,5 +1,5 @@
 -- Replacement of the company's web service for this repository: sample rows for the start command.
--- 一个用户（登录名admin，密码123456，带签名图片）、一个等待转PDF的任务单、三种材料、一个A3图幅的水印参数。可重复执行。
+-- 一个用户（登录名admin，密码123456，带签名图片）、同一工程V1、V2两个等待转PDF的任务单、三种材料、一个A3图幅的水印参数。可重复执行。
 -- 图片是4x4像素的PNG。
 
 USE dbo;
@@ -15,14 +15,19 @@ REPLACE INTO bridavel_ps_sj_head
      is_specialty_disable, plan_end_date, participant_id, participant_name, current_state, wait_print_flag)
 VALUES
     ('DJ2024001', 'P001', 'ZH01', '示例变电站工程', 'V1', '施工图设计', 'DQ', '示例供电公司', '电气一次',
-     '否', '2024-12-31 00:00:00', '1', '张三', '设计编制', -1);
+     '否', '2024-12-31 00:00:00', '1', '张三', '设计编制', -1),
+    ('DJ2024002', 'P001', 'ZH01', '示例变电站工程', 'V2', '施工图设计', 'DQ', '示例供电公司', '电气一次',
+     '否', '2025-06-30 00:00:00', '1', '张三', '设计编制', -1);
 
-DELETE FROM bridavel_ps_sj_activity WHERE dj_no = 'DJ2024001';
+DELETE FROM bridavel_ps_sj_activity WHERE dj_no IN ('DJ2024001', 'DJ2024002');
 INSERT INTO bridavel_ps_sj_activity (dj_no, from_state_id, activity_by, acitivity_user_name, activity_date)
 VALUES
     ('DJ2024001', '1203', '1', '张三', '2024-10-01 09:00:00'),
     ('DJ2024001', '1204', '1', '张三', '2024-10-02 09:00:00'),
-    ('DJ2024001', '1205', '1', '张三', '2024-10-03 09:00:00');
+    ('DJ2024001', '1205', '1', '张三', '2024-10-03 09:00:00'),
+    ('DJ2024002', '1203', '1', '张三', '2025-04-01 09:00:00'),
+    ('DJ2024002', '1204', '1', '张三', '2025-04-02 09:00:00'),
+    ('DJ2024002', '1205', '1', '张三', '2025-04-03 09:00:00');
 
 REPLACE INTO bridavel_def_material
     (m_id, m_code, m_name, m_desc, m_extend_code, m_extend_desc, m_unit_name, m_remark, m_category)

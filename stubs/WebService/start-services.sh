@@ -2,8 +2,10 @@
 # Replacement of the company's web service for this repository: starts its database and the service.
 #
 # Usage: start-services.sh [--sample-data]
-#   Starts MariaDB on 127.0.0.1 (data folder of its own), loads schema.sql (and sample-data.sql with
-#   --sample-data), then starts the built WebService.exe under mono and waits until it answers.
+#   Starts MariaDB on 127.0.0.1 (data folder of its own), loads schema.sql, which empties the database
+#   (with --sample-data: schema.sql and sample-data.sql only while the database does not exist yet, so
+#   that the program's data stays across starts), then starts the built WebService.exe under mono and
+#   waits until it answers.
 #   What is already running is left as it is. Builds nothing: build first with
 #   `dotnet build -c Release stubs/WebService`.
 # Environment (defaults):
@@ -51,8 +53,10 @@ if ! port_answers "$DB_PORT"; then
         --max-allowed-packet=256M < /dev/null > /dev/null 2>&1 &
     wait_for "MariaDB" "$STATE_DIR/mariadbd.log" db_answers
 fi
-sql < "$HERE/schema.sql"
-if [ "${1:-}" = "--sample-data" ]; then
+if [ "${1:-}" != "--sample-data" ]; then
+    sql < "$HERE/schema.sql"
+elif ! sql -e "USE dbo" > /dev/null 2>&1; then
+    sql < "$HERE/schema.sql"
     sql < "$HERE/sample-data.sql"
 fi
 

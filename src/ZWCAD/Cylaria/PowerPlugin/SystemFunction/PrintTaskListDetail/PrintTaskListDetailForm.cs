@@ -19,6 +19,7 @@ using ZwSoft.ZwCAD.ApplicationServices;
 using ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFImageManager.PDFImage;
 using CKB.CSharpLib.ProgressHandler;
 using ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFUploadManager.PDFUpload;
+using ZWCAD.Cylaria.PowerPlugin.SystemCommon.LocalFileUpload;
 using Application = ZwSoft.ZwCAD.ApplicationServices.Application;
 using HistoryVersionFileManager = ZWCAD.Cylaria.PowerPlugin.Global.SystemGlobal.DWGCompareManager.HistoryVersionFileManager;
 using CompareResultSmartMatchManager = ZWCAD.Cylaria.PowerPlugin.Global.SystemGlobal.DWGCompareManager.CompareResultSmartMatchManager;
@@ -465,12 +466,12 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
                 ProgressForm form = new ProgressForm();
                 form.DoWork += new ProgressForm.DoWorkEventHandler(form_DoWork);
                 form.Argument = pdfFilesList;
-                // The bar maximum is the number of split PDFs, one step per file.
-                form.ProgressBar.Maximum = pdfFilesList.Count;
+                // The bar maximum is the number of split PDFs and design drawings, one step per file.
+                form.ProgressBar.Maximum = pdfFilesList.Count + this.dataGridView_DesignFiles.Rows.Count;
                 // The modal result decides cleanup. Cancel and Abort both remove this bill
-                // number's PDF records from the database, so a partly finished upload does not
-                // leave some sheets registered on the server. Only OK goes on to the status
-                // update.
+                // number's PDF and design drawing records from the database, so a partly finished
+                // upload does not leave some sheets registered on the server. Only OK goes on to
+                // the status update.
                 DialogResult result = Application.ShowModalDialog(new IntPtr(), form, false);
 
                 if (result == DialogResult.Cancel)//执行撤销
@@ -478,11 +479,13 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
                     // The cleanup is keyed by this.DanJuBianHao, the same bill number the upload
                     // used.
                     PDFDelete.FromDatabase(this.DanJuBianHao);
+                    LocalFileUploadOfDwgDesign.DeleteUploadedFile(this.DanJuBianHao);
                     InformationForm.Show("上传取消！");
                 }
                 else if (result == DialogResult.Abort) //执行错误
                 {
                     PDFDelete.FromDatabase(this.DanJuBianHao);
+                    LocalFileUploadOfDwgDesign.DeleteUploadedFile(this.DanJuBianHao);
                     WarningForm.Show("上传出错：" + form.Result.Error.Message);
                 }
                 else if (result == DialogResult.OK) //执行成功
@@ -551,6 +554,14 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
             // The upload is keyed by the bill number, which is the same key the cancel and abort
             // branches pass to PDFDelete.FromDatabase.
             upload.UploadBackground(pdfList, sender, e);
+
+            //上传设计图至服务器 进度接着PDF计数
+            List<string> dwgList = new List<string>();
+            foreach (DataGridViewRow dgvRow in this.dataGridView_DesignFiles.Rows)
+            {
+                dwgList.Add(dgvRow.Cells["my_DesignFilePath"].Value.ToString());
+            }
+            LocalFileUploadOfDwgDesign.UploadBackground(this.DanJuBianHao, dwgList, sender, e, pdfList.Count);
         }
 
         private void button_SplitPdf_Click(object sender, EventArgs e)

@@ -301,9 +301,14 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList
                     this.mZhiXingRen = tempRow.Cells["participant_name"].Value.ToString();
                     this.mDangQianZhuangTai = tempRow.Cells["current_state"].Value.ToString();
 
-                    // A single shared detail form is reused, so opening another row overwrites the
-                    // values shown for the previous one.
+                    // A single shared detail form is used; one already open for an earlier row is
+                    // closed first, so the new one loads this row's files and buttons.
                     PrintTaskListDetail.PrintTaskListDetailForm form = CKB.DotNet.CSharpLib.DesignPattern.GenericSingleton<PrintTaskListDetail.PrintTaskListDetailForm>.CreateInstrance();
+                    if (form.Visible)
+                    {
+                        form.Close();
+                        form = CKB.DotNet.CSharpLib.DesignPattern.GenericSingleton<PrintTaskListDetail.PrintTaskListDetailForm>.CreateInstrance();
+                    }
                     form.DanJuBianHao = this.mDanJuBianHao;
                     form.XiangMuBianHao = this.mXiangMuBianHao;
                     form.XiangMuZhangHao = this.mXiangMuZhangHao;
