@@ -21,7 +21,8 @@ namespace Tests
 
         private const string Drawing = @"{
   ""layers"": [""0"", ""标准图框"", ""材料汇总表""],
-  ""blocks"": { ""图框"": [
+  ""blocks"": { ""汇总表"": [ { ""type"": ""Polyline"", ""points"": [[0,0], [190,0], [190,-60], [0,-60]], ""closed"": true } ], ""图框"": [
+    { ""type"": ""Polyline"", ""points"": [[0,0], [420,0], [420,297], [0,297]], ""closed"": true },
     { ""type"": ""AttributeDefinition"", ""tag"": ""图号"", ""position"": [300,15] },
     { ""type"": ""AttributeDefinition"", ""tag"": ""说明内容"", ""position"": [300,20] },
     { ""type"": ""AttributeDefinition"", ""tag"": ""版本号"", ""position"": [300,10] } ] },
@@ -30,7 +31,7 @@ namespace Tests
       ""attributes"": { ""图号"": ""B-02"", ""说明内容"": ""平面图"", ""版本号"": ""V2"" }, ""xdata"": { ""CylariaXData"": [""DrawingFrame""] } },
     { ""handle"": ""31"", ""type"": ""BlockReference"", ""layer"": ""标准图框"", ""block"": ""图框"", ""position"": [0,0],
       ""attributes"": { ""图号"": ""A-01"", ""说明内容"": ""系统图"", ""版本号"": ""V1"" }, ""xdata"": { ""CylariaXData"": [""DrawingFrame""] } },
-    { ""handle"": ""32"", ""type"": ""BlockReference"", ""layer"": ""材料汇总表"", ""block"": ""图框"", ""position"": [0,1000], ""xdata"": { ""CylariaXData"": [""SummaryTable""] } } ]
+    { ""handle"": ""32"", ""type"": ""BlockReference"", ""layer"": ""材料汇总表"", ""block"": ""汇总表"", ""position"": [0,1000], ""xdata"": { ""CylariaXData"": [""SummaryTable""] } } ]
 }";
 
         /// <summary>
@@ -122,10 +123,11 @@ namespace Tests
             Assert.Equal(3, logos.Count);
             Assert.All(logos, logo => Assert.Equal(CompanyLogoConfig.ReadActiveCompanyLogo(), logo.Name));
             Assert.Contains(logos, logo => logo.Position.X == 1000 + 385 * 2 && logo.Position.Y == 500 + 10 * 2 && logo.ScaleFactor == 2);
+            Assert.Contains(logos, logo => logo.Position.X == 190 - 35 && logo.Position.Y == 1000 - 60 + 10);
         }
 
         [Fact]
-        public void WorkSpaceSettingsAreSavedOnOkKeptOnCancelAndUsedByLaterCommands()
+        public void WorkSpaceSettingsAreSavedOnOkKeptOnCancelOrEmptyRootAndUsedByLaterCommands()
         {
             string workSpaceFile = WorkSpaceConfig.GetWorkSpaceConfigFilePath();
             string logoFile = Path.Combine(PowerSystemFolder.GetSettingsFolderPath(), "CompanyLogoConfig.xml");
@@ -143,6 +145,12 @@ namespace Tests
                     Find(form, "textBox_workSpace").Text = "其他";
                     ((Button)Find(form, "button_cancel")).PerformClick();
                 });
+                Assert.Equal(new[] { "工作空间不能为空！" }, Cad.Run("GZKJSZ", form => form.BeginInvoke((Action)(() =>
+                {
+                    Find(form, "textBox_workSpace").Text = " ";
+                    ((Button)Find(form, "button_ok")).PerformClick();
+                    ((Button)Find(form, "button_cancel")).PerformClick();
+                }))));
                 Assert.Equal(Path.Combine(Cad.Folder, "T"), LocalTaskListHelper.GetTaskListFolderPath(Path.Combine(Cad.Folder, "T", "a.dwg")));
                 Document document = Cad.Open(Drawing);
                 Cad.Run("PLTJLOGO");

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using ZwSoft.ZwCAD.ApplicationServices;
@@ -66,13 +67,16 @@ namespace Tests
             Document document = OpenFrameInTaskFolder();
             EditTagForm shown = null;
             string[] seen = null;
+            bool fits = false;
             Cad.Run("BJTQ", form =>
             {
                 shown = (EditTagForm)form;
+                fits = form.ClientRectangle.Contains(form.Controls.Find("tableLayoutPanel10", true).Single().Bounds);
                 seen = new[] { shown.TuHao, shown.RiQi, shown.BiLi, shown.GongChengMingCheng, shown.SheJiJieDuan, shown.BanBenHao, shown.ShuoMingNeiRong };
                 shown.ShuoMingNeiRong = new string('说', 45);
                 form.AcceptButton.PerformClick();
             }, "30");
+            Assert.True(fits);
             Assert.Equal(new[] { "P01S-A", DateTime.Now.ToString("yyyy-MM"), "1:500", "测试-工程", "施工图设计", "V2", "原说明" }, seen);
             Assert.Equal(new string('说', 40) + "\n" + new string('说', 5), Attribute(document, 0x30, "说明内容"));
             Assert.Equal("P01S-A", Attribute(document, 0x30, "图号"));

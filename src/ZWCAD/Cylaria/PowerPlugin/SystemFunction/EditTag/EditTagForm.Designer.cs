@@ -152,6 +152,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
 			tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
 			tableLayoutPanel10.Controls.Add((System.Windows.Forms.Control)(object)tableLayoutPanel1, 0, 0);
 			tableLayoutPanel10.Controls.Add((System.Windows.Forms.Control)(object)tableLayoutPanel9, 0, 1);
+			tableLayoutPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
 			tableLayoutPanel10.Location = new System.Drawing.Point(24, 52);
 			tableLayoutPanel10.Margin = new System.Windows.Forms.Padding(2);
 			tableLayoutPanel10.Name = "tableLayoutPanel10";
@@ -486,7 +487,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
 			Controls.Add((System.Windows.Forms.Control)(object)tableLayoutPanel10);
 			Margin = new System.Windows.Forms.Padding(2);
 			Name = "Form5";
-			Text = "Form5";
+			Text = "编辑图签";
 			tableLayoutPanel10.ResumeLayout(false);
 			tableLayoutPanel1.ResumeLayout(false);
 			tableLayoutPanel6.ResumeLayout(false);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using CKB.DotNet.ZwCAD.CSharpLib.CadEntity;
 using CKB.DotNet.ZwCAD.CSharpLib.DwgFile;
@@ -27,9 +28,10 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemFunction.CompanyLogo
         private const string LogoXDataValue = "CompanyLogo";
 
         /// <summary>
-        /// LOGO位置：图框（材料汇总表同样）块定义坐标中标题栏右下角LOGO的插入点
+        /// LOGO位置：标题栏右下角LOGO的插入点在块定义坐标中距图框（材料汇总表同样）右边与下边的距离
         /// </summary>
-        private static readonly Point3d LogoPositionInBlock = new Point3d(385, 10, 0);
+        private const double LogoOffsetFromRight = 35;
+        private const double LogoOffsetFromBottom = 10;
 
         #endregion
 
@@ -80,7 +82,20 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemFunction.CompanyLogo
         {
             BlockReference owner = (BlockReference)trans.GetObject(blockReferenceId, OpenMode.ForRead);
 
-            BlockReference logo = new BlockReference(LogoPositionInBlock.TransformBy(owner.BlockTransform), logoBlockId);
+            //  块定义的右下角：块中各实体（属性定义除外）范围的最大X与最小Y
+            double right = double.MinValue, bottom = double.MaxValue;
+            foreach (ObjectId id in (BlockTableRecord)trans.GetObject(owner.BlockTableRecord, OpenMode.ForRead))
+            {
+                Entity entity = (Entity)trans.GetObject(id, OpenMode.ForRead);
+                if (!(entity is AttributeDefinition))
+                {
+                    right = Math.Max(right, entity.GeometricExtents.MaxPoint.X);
+                    bottom = Math.Min(bottom, entity.GeometricExtents.MinPoint.Y);
+                }
+            }
+            Point3d logoPositionInBlock = new Point3d(right - LogoOffsetFromRight, bottom + LogoOffsetFromBottom, 0);
+
+            BlockReference logo = new BlockReference(logoPositionInBlock.TransformBy(owner.BlockTransform), logoBlockId);
             logo.ScaleFactor = owner.ScaleFactor;
             logo.Rotation = owner.Rotation;
             logo.Layer = LogoLayerName;

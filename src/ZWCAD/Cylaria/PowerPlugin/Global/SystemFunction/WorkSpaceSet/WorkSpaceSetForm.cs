@@ -60,6 +60,11 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemFunction.WorkSpaceSet
         {
             try
             {
+                if (string.IsNullOrWhiteSpace(this.textBox_workSpace.Text))
+                {
+                    InformationForm.Show("工作空间不能为空！");
+                    return;
+                }
                 WorkSpaceConfig.WriteWorkSpaceFolderPath(this.textBox_workSpace.Text);
                 CompanyLogoConfig.WriteActiveCompanyLogo(Convert.ToString(this.comboBox_company.SelectedItem));
 
