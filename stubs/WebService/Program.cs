@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.WebServiceInvoke;
 
 namespace WebService
 {

@@ -8,7 +8,7 @@ using System.Xml;
 namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.WebServiceInvoke
 {
     /// <summary>
-    /// WebService的通信协议，服务端有一个相同的类：
+    /// WebService的通信协议，服务端（stubs/WebService）也编译这个文件：
     /// 请求和应答都是一段XML，根节点是Arguments（参数）、Result（结果）或Error（错误信息），
     /// 每个Value子节点是一个值，type属性记下值的类型，所以DataTable的列类型、byte[]和DataSet在往返中保持不变
     /// </summary>
