@@ -89,8 +89,9 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemFunction.CompanyLogo
                 Entity entity = (Entity)trans.GetObject(id, OpenMode.ForRead);
                 if (!(entity is AttributeDefinition))
                 {
-                    right = Math.Max(right, entity.GeometricExtents.MaxPoint.X);
-                    bottom = Math.Min(bottom, entity.GeometricExtents.MinPoint.Y);
+                    Extents3d extents = entity.GeometricExtents;
+                    right = Math.Max(right, extents.MaxPoint.X);
+                    bottom = Math.Min(bottom, extents.MinPoint.Y);
                 }
             }
             Point3d logoPositionInBlock = new Point3d(right - LogoOffsetFromRight, bottom + LogoOffsetFromBottom, 0);
