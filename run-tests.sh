@@ -8,7 +8,7 @@ dotnet build -c Release tests/tests.csproj || exit 1
 dotnet build -c Release stubs/WebService || exit 1
 stubs/WebService/start-services.sh || exit 1
 cd tests/bin/Release
-timeout 1200 xvfb-run -a -s "-screen 0 1600x1200x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests.dll -noshadow -xml results.xml
+timeout 1200 xvfb-run -a -s "-screen 0 1600x1200x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe tests.dll -noshadow -noappdomain -xml results.xml
 status=$?
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
