@@ -70,11 +70,14 @@ namespace Tests
             Document document = OpenInTaskFolder(out folder);
             File.WriteAllText(Path.Combine(folder, "DrawingList.json"), "{ \"JuanCeJianSuoHao\": \"JC-6\" }");
             string[] shown = null;
+            bool signable = false;
             for (int run = 0; run < 2; run++)
             {
                 Assert.Empty(Cad.Run("TZFM", form =>
                 {
                     shown = new[] { "gcmc1", "gcmc2", "gczh", "sjjd", "sddw", "jcjsh", "nian" }.Select(n => Find(form, "textBox_" + n).Text).ToArray();
+                    signable = new[] { "pz", "sh", "jd", "sj" }.All(n => Find(form, "textBox_" + n).Enabled);
+                    Find(form, "textBox_pz").Text = "批准人";
                     ((Button)Find(form, "button_generate")).PerformClick();
                 }, "100,100"));
             }
@@ -85,6 +88,8 @@ namespace Tests
             Assert.Equal(ProjectName.Substring(24), EditTagTests.Attribute(document, handle, "工程名称2"));
             Assert.Equal("JC-6", EditTagTests.Attribute(document, handle, "卷册检索号"));
             Assert.Equal(DateTime.Now.ToString("yyyy年MM月dd日"), EditTagTests.Attribute(document, handle, "年月日"));
+            Assert.True(signable);
+            Assert.Equal("批准人", EditTagTests.Attribute(document, handle, "批准"));
             Assert.Contains("JC-6", File.ReadAllText(Path.Combine(folder, "DrawingCover.json")));
         }
 

@@ -88,6 +88,11 @@ namespace Tests
                 ((IButtonControl)((Form)form).CancelButton).PerformClick();
             }, "30");
             Assert.Equal("P01S-A", Attribute(document, 0x30, "图号"));
+
+            // 不在任务单文件夹中：没有项目记录，图框中已有的值不变
+            Document outside = Cad.Open(FrameDrawing.Replace(@"""说明内容"": ""原说明""", @"""工程名称"": ""原工程"", ""设计阶段"": ""原阶段"", ""版本号"": ""V9"""));
+            Cad.Run("BJTQ", form => form.AcceptButton.PerformClick(), "30");
+            Assert.Equal(new[] { "原工程", "原阶段", "V9" }, new[] { "工程名称", "设计阶段", "版本号" }.Select(tag => Attribute(outside, 0x30, tag)));
         }
 
         [Fact]

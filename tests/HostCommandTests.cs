@@ -85,6 +85,10 @@ namespace Tests
                 System.Drawing.Point drop = grid.PointToScreen(new System.Drawing.Point(10, RowCenterY(grid, 4)));
                 DragEventArgs args = new DragEventArgs(new DataObject(grid.Rows[1]), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move);
                 Invoke(form, "dataGridView1_DragDrop", grid, args);
+                // 从外面拖来的文件不是行：不接受，顺序不变
+                DragEventArgs file = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { "a.txt" }), 0, drop.X, drop.Y, DragDropEffects.All, DragDropEffects.None);
+                Invoke(form, "dataGridView1_DragOver", grid, file);
+                Invoke(form, "dataGridView1_DragDrop", grid, file);
                 order = grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
                 form.Close();
             });

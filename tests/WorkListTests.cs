@@ -137,6 +137,21 @@ namespace Tests
             Assert.False(Control<Button>(detail, "button_Compare").Enabled);
             detail.Close();
 
+            // 密钥在设置文件中：换了密钥后，用它加密的登录照样打开清单
+            string file = Path.Combine(PowerSystemFolder.GetSettingsFolderPath(), "LoginConfig.xml");
+            string saved = File.ReadAllText(file);
+            try
+            {
+                File.WriteAllText(file, saved.Replace(">CHANGEME<", ">NEWKEY12<"));
+                LoginConfig.WriteLoginXml(DESCryption.Encrypt("wl", "NEWKEY12"), DESCryption.Encrypt("pw", "NEWKEY12"));
+                Assert.Empty(Cad.Run("GZQD"));
+                System.Windows.Forms.Application.OpenForms.OfType<WorkListForm>().Single().Close();
+            }
+            finally
+            {
+                File.WriteAllText(file, saved);
+            }
+
             LoginConfig.WriteLoginXml("", "");
             Assert.Equal(new[] { "没有登录，请先登录（DL）！" }, Cad.Run("GZQD"));
         }

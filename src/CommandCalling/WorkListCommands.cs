@@ -6,7 +6,6 @@ using CKB.DotNet.ZwCAD.CSharpLib.MessageForm;
 using ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.PowerSystem;
 using ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList;
 using ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList;
-using ZWCAD.Cylaria.PowerPlugin.SystemFunction.WPFLogin;
 
 namespace CommandCalling
 {
@@ -31,8 +30,8 @@ namespace CommandCalling
                     InformationForm.Show("没有登录，请先登录（DL）！");
                     return;
                 }
-                userName = DESCryption.Decrypt(userName, WPFLoginWindow.CryptKey);
-                passWord = DESCryption.Decrypt(passWord, WPFLoginWindow.CryptKey);
+                userName = DESCryption.Decrypt(userName, LoginConfig.GetCryptKey());
+                passWord = DESCryption.Decrypt(passWord, LoginConfig.GetCryptKey());
                 DataTable nativeNameTable = PrintTaskListStatusData.GetParticipantNameDataTable(userName, passWord);
                 if (nativeNameTable == null || nativeNameTable.Rows.Count == 0)
                 {

@@ -47,10 +47,6 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.DrawingCover
             this.textBox_gczh.Enabled = false;
             this.textBox_sjjd.Enabled = false;
             this.textBox_sddw.Enabled = false;
-            this.textBox_pz.Enabled = false;
-            this.textBox_sh.Enabled = false;
-            this.textBox_jd.Enabled = false;
-            this.textBox_sj.Enabled = false;
         }
 
         private void DrawingCoverForm_Load(object sender, EventArgs e)

@@ -77,8 +77,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
             var Phase = string.Empty;
             var Specialty_Code = string.Empty;
             var Drawing_Number = string.Empty;
-            // With no table or no rows, every project field stays empty, so the drawing number,
-            // project name, phase and version shown in the form are blank.
+            // With no table or no rows, every project field stays empty, so the form shows the
+            // block's own drawing number, project name, phase and version.
             if (AutoTagInfo != null && AutoTagInfo.Rows.Count != 0)
             {
                 // Only the first row is used when the lookup returns several.
@@ -132,14 +132,14 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
                 {
                     tagForm.RiQi = riqi;
                 }
-                // Project name, phase and version always come from the project record, even when
-                // the block already has values, so an empty record blanks them in the form.
-                tagForm.GongChengMingCheng = Project_Name;
-                tagForm.SheJiJieDuan = Phase;
+                // Project name, phase and version come from the project record; with no record
+                // the block's own values stay.
+                tagForm.GongChengMingCheng = (string.IsNullOrEmpty(Project_Name)) ? gongchengmingcheng : Project_Name;
+                tagForm.SheJiJieDuan = (string.IsNullOrEmpty(Phase)) ? sheji : Phase;
                 // Scale defaults to 1:500 only when the block's attribute is empty.
                 tagForm.BiLi = (string.IsNullOrEmpty(bili)) ? "1:500" : bili;
                 tagForm.ShuoMingNeiRong = shuomingneirong;
-                tagForm.BanBenHao = Project_Version;
+                tagForm.BanBenHao = (string.IsNullOrEmpty(Project_Version)) ? banben : Project_Version;
             }
         }
 

@@ -12,8 +12,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList {
         /// </summary>
         /// <param name="participantName">参与者</param>
         public static DataTable GetPrintTaskListDataTable(string participantName) {
-            // Returns null on any failure, including the cast, without telling the user, so
-            // callers must check for null.
+            // On failure, including the cast, this shows the full exception text and then returns
+            // null, so callers must check for null.
             try {
                 System.Text.StringBuilder tsqlStringBuilder = new System.Text.StringBuilder();
                 tsqlStringBuilder.Append( "SELECT" );
@@ -86,7 +86,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList {
                 //声明WebService.SQLquery
                 object myReturnDataTable = WebServiceSQLQuery.BySQLQueryAndParameters( tsqlString, myParameterDataSet );
                 return (DataTable)myReturnDataTable;
-            } catch(Exception) {
+            } catch(Exception ex) {
+                System.Windows.Forms.MessageBox.Show( ex.ToString() );
                 return null;
             }
         }
@@ -202,12 +203,13 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList {
                 object[] myArgs = new object[] { userName , passWord };
                 object myInvokeReturn = WebServcieDynamicInvoke.InvokeWebServiceMethord( "ApproveTaskList" , "GetNativeNameByLoginInfo" , myArgs );
                 // A null reply is returned as null. A reply that is not a DataTable throws on the
-                // cast and is also turned into null by the catch.
+                // cast; the catch shows that error, like a failed call, and returns null.
                 if(myInvokeReturn == null) {
                     return null;
                 }
                 return (DataTable)myInvokeReturn;
-            } catch(Exception) {
+            } catch(Exception ex) {
+                System.Windows.Forms.MessageBox.Show( ex.ToString() );
                 return null;
             }
         }

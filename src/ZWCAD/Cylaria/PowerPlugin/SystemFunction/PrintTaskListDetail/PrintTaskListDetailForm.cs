@@ -608,11 +608,16 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
                         //打开JTB dwg文档
                         Document dwgDoc = Application.DocumentManager.Open(dwgFilePath, false);
 
-                        //愿打印DWG文档进行分割 然后转换成为PDF
-                        PDFSplitHelper.ToFolder(dwgDoc, outFolderPath);
-
-                        //关闭dwg文档 以便释放图框文件 
-                        AcadDocument.SaveAndCloseDocument(dwgDoc);
+                        try
+                        {
+                            //愿打印DWG文档进行分割 然后转换成为PDF
+                            PDFSplitHelper.ToFolder(dwgDoc, outFolderPath);
+                        }
+                        finally
+                        {
+                            //关闭dwg文档 以便释放图框文件 分割出错时也关闭
+                            AcadDocument.SaveAndCloseDocument(dwgDoc);
+                        }
                     }
 
                 }

@@ -90,8 +90,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.Test
 
         private void dataGridView1_DragOver(object sender, DragEventArgs e)
         {
-            // Always reports Move, so any point over the grid is accepted as a drop target.
-            e.Effect = DragDropEffects.Move;
+            // Only a dragged row is accepted as Move; anything else dropped from outside is refused.
+            e.Effect = e.Data.GetDataPresent(typeof(DataGridViewRow)) ? DragDropEffects.Move : DragDropEffects.None;
         }
 
         private void dataGridView1_DragDrop(object sender, DragEventArgs e)

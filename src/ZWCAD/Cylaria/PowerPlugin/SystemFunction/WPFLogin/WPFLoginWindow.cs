@@ -18,9 +18,12 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WPFLogin
     public class WPFLoginWindow : Window
     {
         /// <summary>
-        /// 加密密钥
+        /// 加密密钥（设置文件LoginConfig.xml中）
         /// </summary>
-        internal const string CryptKey = "CHANGEME";
+        internal static string CryptKey
+        {
+            get { return LoginConfig.GetCryptKey(); }
+        }
 
         public WPFLoginWindow()
             : base()

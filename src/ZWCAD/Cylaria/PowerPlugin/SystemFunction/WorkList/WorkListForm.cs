@@ -241,6 +241,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkList
             this.Load += new EventHandler(WorkListForm_Load);
             //绑定dataGridView_TaskList双击事件
             this.dataGridView_TaskList.CellDoubleClick+=new DataGridViewCellEventHandler(dataGridView_TaskList_CellDoubleClick);
+            //行号
+            this.dataGridView_TaskList.RowPostPaint += new DataGridViewRowPostPaintEventHandler(dataGridView_TaskList_RowPostPaint);
             //查询按钮
             this.button_Search.Click += new EventHandler(button_Search_Click);
             

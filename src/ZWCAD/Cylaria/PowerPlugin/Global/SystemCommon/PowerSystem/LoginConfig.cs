@@ -5,7 +5,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.PowerSystem
 {
     /// <summary>
     /// 登录窗体的配置：Settings文件夹中的Login文件夹放背景图和图标，
-    /// LoginConfig.xml保存加密后的用户名和密码
+    /// LoginConfig.xml保存加密后的用户名和密码，及加密用的密钥
     /// </summary>
     public static class LoginConfig
     {
@@ -64,6 +64,16 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.PowerSystem
             xmlDocument.SelectSingleNode("/LoginConfig/UserName").InnerText = userName;
             xmlDocument.SelectSingleNode("/LoginConfig/PassWord").InnerText = passWord;
             xmlDocument.Save(GetLoginConfigFilePath());
+        }
+
+        /// <summary>
+        /// 加密用户名和密码的密钥（8个字符）
+        /// </summary>
+        public static string GetCryptKey()
+        {
+            XmlDocument xmlDocument = new XmlDocument();
+            xmlDocument.Load(GetLoginConfigFilePath());
+            return xmlDocument.SelectSingleNode("/LoginConfig/CryptKey").InnerText;
         }
 
         #endregion

@@ -2,7 +2,6 @@ using System.Data;
 using CKB.DotNet.CSharpLib.CryptionHandler;
 using ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.PowerSystem;
 using ZWCAD.Cylaria.PowerPlugin.Global.SystemCommon.WebServiceInvoke;
-using ZWCAD.Cylaria.PowerPlugin.SystemFunction.WPFLogin;
 
 namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemGlobal.UserIdManager
 {
@@ -23,7 +22,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.Global.SystemGlobal.UserIdManager
             {
                 return 0;
             }
-            object[] parameters = { DESCryption.Decrypt(userName, WPFLoginWindow.CryptKey), DESCryption.Decrypt(passWord, WPFLoginWindow.CryptKey) };
+            object[] parameters = { DESCryption.Decrypt(userName, LoginConfig.GetCryptKey()), DESCryption.Decrypt(passWord, LoginConfig.GetCryptKey()) };
             DataTable userTable = (DataTable)WebServcieDynamicInvoke.InvokeWebServiceMethord("Login", "CheckUserNameAndPassWord", parameters);
             return userTable == null || userTable.Rows.Count == 0 ? 0 : System.Convert.ToInt32(userTable.Rows[0]["USER_ID"]);
         }
