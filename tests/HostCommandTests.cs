@@ -53,9 +53,7 @@ namespace Tests
         {
             Cad.Open(FrameDrawing);
             Assert.Equal(new[] { "3×9", "选取实体出错！" }, Cad.Run("DTCS", ""));
-            var messages = Cad.Run("DTCS1", "30");
-            Assert.Single(messages);
-            Assert.Contains("eNullObjectId", messages[0]);
+            Assert.Equal(new[] { "所选实体上没有DataTableTest表！" }, Cad.Run("DTCS1", "30"));
         }
 
         [Fact]

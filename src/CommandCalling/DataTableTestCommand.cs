@@ -133,9 +133,10 @@ namespace CommandCalling {
                 Editor edit = doc.Editor;
 
                 // The table is built before the entity is picked. If the pick is cancelled, the
-                // table is simply dropped without being added to the database.
+                // table is disposed without being added to the database.
                 PromptEntityResult getResult = edit.GetEntity( "请选择一个实体" );
                 if(getResult.Status != PromptStatus.OK) {
+                    myDataTable.Dispose();
                     MessageBox.Show( "选取实体出错！" );
                     return;
                 }

@@ -53,7 +53,11 @@ namespace CommandCalling {
                 using(Transaction trans = docDB.TransactionManager.StartTransaction()) {
                     // DataTable here is the CAD database object type, not System.Data.DataTable,
                     // so the "as" cast gives null for an entry of any other type.
-                    DataTable myDataTable = trans.GetObject( myDataTableId , OpenMode.ForRead ) as DataTable;
+                    DataTable myDataTable = myDataTableId.IsNull ? null : trans.GetObject( myDataTableId , OpenMode.ForRead ) as DataTable;
+                    if(myDataTable == null) {
+                        MessageBox.Show( "所选实体上没有DataTableTest表！" );
+                        return;
+                    }
                     MessageBox.Show( myDataTable.NumRows.ToString() + "×" + myDataTable.NumColumns.ToString() );
 
                     trans.Commit();

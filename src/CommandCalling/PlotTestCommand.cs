@@ -29,8 +29,8 @@ namespace CommandCalling
                 Layout acLyt = null;
                 // Get the model space layout
                 ObjectId blockId = SymbolUtilityServices.GetBlockModelSpaceId(acCurDb);
-                // The first transaction only reads the model-space layout; it is kept in acLyt and
-                // later used as the plot source.
+                // The first transaction only finds the model-space layout; its id in acLyt is later
+                // used as the plot source.
                 Transaction tr = acCurDb.TransactionManager.StartTransaction();
                 using (tr)
                 {
@@ -59,9 +59,9 @@ namespace CommandCalling
                         // Open the block table record
                         BlockTableRecord btr =
                           tr.GetObject(btrId, OpenMode.ForRead) as BlockTableRecord;
-                        // Check if it is a layout
+                        // Only model space, the layout that is plotted
 
-                        if (btr.IsLayout)
+                        if (btrId == blockId)
                         {
                             // Loop through the entities in the layout
                             foreach (ObjectId entId in btr)
@@ -132,10 +132,19 @@ namespace CommandCalling
 
                 // Fill in the contents of the PlotSettings object, starting by
                 // cloning the layout pagesetup
-                PlotSettings ps = new PlotSettings(acLyt.ModelType);
-                // The layout settings are copied first, so anything not set below keeps the layout
-                // values.
-                ps.CopyFrom(acLyt);
+                PlotSettings ps;
+                string layoutName;
+                // The layout closed with the first transaction, so it is opened again to be read.
+                using (Transaction layoutTr = acCurDb.TransactionManager.StartTransaction())
+                {
+                    acLyt = layoutTr.GetObject(acLyt.ObjectId, OpenMode.ForRead) as Layout;
+                    ps = new PlotSettings(acLyt.ModelType);
+                    // The layout settings are copied first, so anything not set below keeps the
+                    // layout values.
+                    ps.CopyFrom(acLyt);
+                    layoutName = acLyt.LayoutName;
+                    layoutTr.Commit();
+                }
 
                 // Update the PlotConfigurationName property of the PlotSettings
                 // object.  This must be done first, because it resets other
@@ -212,7 +221,7 @@ namespace CommandCalling
 
                             // Plot single sheet.
 
-                            ppd.set_PlotMsgString(ZwSoft.ZwCAD.PlottingServices.PlotMessageIndex.Status, "正在打印 " + acDoc.Name + " - " + acLyt.LayoutName);
+                            ppd.set_PlotMsgString(ZwSoft.ZwCAD.PlottingServices.PlotMessageIndex.Status, "正在打印 " + acDoc.Name + " - " + layoutName);
                             ppd.OnBeginSheet();
 
                             ppd.LowerPlotProgressRange = 0;

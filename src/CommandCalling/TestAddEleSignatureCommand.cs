@@ -69,10 +69,11 @@ namespace CommandCalling
 
         private static byte[] ImageFileToBytes(string imageFilePath)
         {
-            // The Bitmap is never disposed, so the image file may stay locked until the object is
-            // collected.
-            Image img = new Bitmap(imageFilePath);
-            return ImageToBytes(img);
+            // The Bitmap is disposed once its bytes are read, which releases the image file.
+            using (Image img = new Bitmap(imageFilePath))
+            {
+                return ImageToBytes(img);
+            }
         }
         private static byte[] ImageToBytes(Image image)
         {
@@ -81,6 +82,7 @@ namespace CommandCalling
             // The image is saved in its own format (PNG here), so the bytes stay a PNG stream and
             // are not raw pixels.
             bmp.Save(ms, image.RawFormat);
+            bmp.Dispose();
             byte[] bmpBytes = new byte[ms.Length];
             // The stream must be rewound after Save or Read would return no bytes.
             ms.Seek(0, SeekOrigin.Begin);

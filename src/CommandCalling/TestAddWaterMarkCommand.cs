@@ -124,14 +124,17 @@ namespace CommandCalling
         private static byte[] ImageFileToBytes(string imageFilePath)
         {
             // The image is read the same way as in the signature test, keeping its own format.
-            System.Drawing.Image img = new Bitmap(imageFilePath);
-            return ImageToBytes(img);
+            using (System.Drawing.Image img = new Bitmap(imageFilePath))
+            {
+                return ImageToBytes(img);
+            }
         }
         private static byte[] ImageToBytes(System.Drawing.Image image)
         {
             MemoryStream ms = new MemoryStream();
             Bitmap bmp = new Bitmap(image);
             bmp.Save(ms, image.RawFormat);
+            bmp.Dispose();
             byte[] bmpBytes = new byte[ms.Length];
             ms.Seek(0, SeekOrigin.Begin);
             ms.Read(bmpBytes, 0, bmpBytes.Length);
