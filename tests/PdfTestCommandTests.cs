@@ -36,6 +36,15 @@ namespace Tests
                 var expected = new[] { new[] { 152.25, 29.5 }, new[] { 152.25, 19 }, new[] { 152.25, 8.5 }, new[] { 107.25, 29.5 } }
                     .Select(p => Math.Round(1191 - p[0] * 2.835) + "," + Math.Round(p[1] * 2.835));
                 Assert.Equal(expected, Images(pdf).Select(m => Math.Round(m[4] + m[0] / 2) + "," + Math.Round(m[5] + m[3] / 2)));
+
+                // 文件名最后一段是序号（A3H-2）而不是旋转角度：签名不旋转
+                string numbered = Path.Combine(Cad.Folder, "A3H-2.pdf");
+                File.WriteAllBytes(numbered, original);
+                typeof(ZWCAD.Cylaria.PowerPlugin.PowerPluginApplication).Assembly.GetType("ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFImageManager.PDFEleSignature.DrawingFrameEleSignatureHelper")
+                    .GetMethod("SetEleSignatureForDocument").Invoke(null, new object[] { numbered, File.ReadAllBytes(Path.Combine(TestConfig.GetTestConfigFolderPath(), "示例签名.png")), 152.25f, 29.5f });
+                double[] signature = Images(numbered).Single();
+                Assert.Equal(new[] { 0.0, 0.0 }, new[] { signature[1], signature[2] });
+                Assert.Equal(expected.First(), Math.Round(signature[4] + signature[0] / 2) + "," + Math.Round(signature[5] + signature[3] / 2));
             }
             finally
             {
@@ -184,7 +193,7 @@ namespace Tests
         /// <summary>
         /// 第一页上每个图片的变换矩阵 a b c d e f
         /// </summary>
-        private static List<double[]> Images(string pdf)
+        internal static List<double[]> Images(string pdf)
         {
             using (PdfReader reader = new PdfReader(pdf))
             {

@@ -42,7 +42,7 @@ namespace Tests
                 + " VALUES ('DJW1', 'WP', 'WC', '清单工程', 'V1', '施工图设计', '电气', '9201', '王五', '设计编制', -1), ('DJW2', 'WP', 'WC', '清单工程', 'V2', '施工图设计', '电气', '9201', '王五', '设计编制', -1)");
             Sql("INSERT INTO bridavel_ps_sj_activity (dj_no, from_state_id, activity_by, acitivity_user_name, activity_date) VALUES"
                 + " ('DJW1', '1203', '9201', '王五', NOW()), ('DJW1', '1204', '9201', '王五', NOW()), ('DJW1', '1205', '9201', '王五', NOW()), ('DJW2', '1205', '9201', '王五', NOW())");
-            Sql("REPLACE INTO DWG_WATERMARK_PARAMETER (row_guid, map_code) VALUES ('w-wm-a3', 'A3')");
+            Sql("REPLACE INTO DWG_WATERMARK_PARAMETER (row_guid, map_code, rotate_range) VALUES ('w-wm-a3', 'A3', 45)");
             Sql("REPLACE INTO FS_FILE (file_guid, instance_guid, file_name, delete_flag) VALUES ('w-f-a3', 'w-wm-a3', 'a3.png', 0)");
             Sql("REPLACE INTO FS_FILECONTENT (file_guid, file_content) VALUES ('w-f-a3', 0x" + png + ")");
             LoginConfig.WriteLoginXml(DESCryption.Encrypt("wl", "CHANGEME"), DESCryption.Encrypt("pw", "CHANGEME"));
@@ -182,6 +182,9 @@ namespace Tests
                 // 四个签名、一个二维码与水印
                 Assert.Equal(6, Regex.Matches(Encoding.ASCII.GetString(reader.GetPageContent(1)), @"/\w+\s+Do").Count);
             }
+            // 旋转45度的水印居中：图片中心在页面中心
+            double[] waterMark = PdfTestCommandTests.Images(pdfs[0]).Last();
+            Assert.Equal("595.3,420.9", Math.Round(waterMark[4] + (waterMark[0] + waterMark[2]) / 2, 1) + "," + Math.Round(waterMark[5] + (waterMark[1] + waterMark[3]) / 2, 1));
 
             // 图多时上传要一段时间，取消在它结束之前
             PutDesignDrawing("DJW1-WP-WC-清单工程", 20);

@@ -127,8 +127,13 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFImageManager.PDFEleSignature
                     {
                         rotationDegress = splitedArr[splitedArr.Length - 1];
                     }
-                    // Any unparsable last part, e.g. "A01", leaves the angle at 0.
+                    // Any unparsable last part, e.g. "A01", leaves the angle at 0, and so does any
+                    // number other than 90, 180 or 270, e.g. the sheet index in "A-01-2".
                     int.TryParse(rotationDegress, out intDegrees);
+                    if (intDegrees != 90 && intDegrees != 180 && intDegrees != 270)
+                    {
+                        intDegrees = 0;
+                    }
 
                     // Checked only after parsing the name, so empty image bytes still return
                     // without changes.

@@ -48,8 +48,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark
 
                                     //从数据库中得到水印设置的各种参数
                                     byte[] imageBytes = null;
-                                    // These defaults apply only when no row matches. Here
-                                    // transparency is on a 0 to 100 scale.
+                                    // These defaults apply when no row matches or a cell is
+                                    // empty. Here transparency is on a 0 to 100 scale.
                                     int imageIsPutCentered = -1;
                                     float imageAbsoluteX = 0;
                                     float imageAbsoluteY = 0;
@@ -77,18 +77,17 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark
                                             string imagePagePositionString = tmpRow["watermark_position"].ToString();
 
                                             imageBytes = tmpImageBytes;
-                                            // TryParse writes 0 when text does not parse, so an
-                                            // empty or bad cell gives 0 rather than the default
-                                            // above. For center_flag, 0 means absolute placement.
-                                            int.TryParse(imageIsPutCenteredString, out imageIsPutCentered);
-                                            float.TryParse(imageAbsoluteXString, out imageAbsoluteX);
-                                            float.TryParse(imageAbsoluteYString, out imageAbsoluteY);
-                                            float.TryParse(imageRotationDegreesString, out imageRotationDegrees);
-                                            float.TryParse(imageScalePercentString, out imageScalePercent);
-                                            // A cell that does not parse becomes 0, which the
-                                            // stamping method turns into 0 opacity.
-                                            float.TryParse(imageTransparencyString, out imageTransparency);
-                                            int.TryParse(imagePagePositionString, out imagePagePosition);
+                                            // An empty or bad cell keeps the default above. For
+                                            // center_flag, 0 means absolute placement.
+                                            int intValue;
+                                            float floatValue;
+                                            imageIsPutCentered = int.TryParse(imageIsPutCenteredString, out intValue) ? intValue : imageIsPutCentered;
+                                            imageAbsoluteX = float.TryParse(imageAbsoluteXString, out floatValue) ? floatValue : imageAbsoluteX;
+                                            imageAbsoluteY = float.TryParse(imageAbsoluteYString, out floatValue) ? floatValue : imageAbsoluteY;
+                                            imageRotationDegrees = float.TryParse(imageRotationDegreesString, out floatValue) ? floatValue : imageRotationDegrees;
+                                            imageScalePercent = float.TryParse(imageScalePercentString, out floatValue) ? floatValue : imageScalePercent;
+                                            imageTransparency = float.TryParse(imageTransparencyString, out floatValue) ? floatValue : imageTransparency;
+                                            imagePagePosition = int.TryParse(imagePagePositionString, out intValue) ? intValue : imagePagePosition;
                                             #endregion 初始换水印的各种参数
                                             break;
                                         }
@@ -213,12 +212,10 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark
                 //算出来ltorb旋转矩阵变化后的水印图片的TopRight的绝对坐标
                 if (imageIsPutCentered == -1)
                 {
-                    // Converts degrees to radians. For example, 90 degrees gives about 1.5708.
-                    float arc = (float)(imageRotationDegrees / 180f * Math.PI);
-                    // Width of the rotated image's extent. A 200 by 100 image at 0 degrees gives
-                    // 200; at 90 degrees, cos is 0 and sin is 1, so it gives 100.
-                    float distWidth = (float)(Math.Cos(arc) * waterMarkImage.ScaledWidth + Math.Sin(arc) * waterMarkImage.ScaledHeight);
-                    float distHeight = (float)(Math.Cos(arc) * waterMarkImage.ScaledHeight + Math.Sin(arc) * waterMarkImage.ScaledWidth);
+                    // With the rotation set, the scaled size is already the rotated image's extent.
+                    // A 200 by 100 image at 0 degrees gives 200; at 90 degrees it gives 100.
+                    float distWidth = waterMarkImage.ScaledWidth;
+                    float distHeight = waterMarkImage.ScaledHeight;
                     // Centres the extent. For example, on an 842 by 595 page with a 200 by 100
                     // image at 0 degrees: x = 421 - 100 = 321 and y = 297.5 - 50 = 247.5.
                     waterMarkImageAbsoluteX = pdfWidth / 2 - distWidth / 2;

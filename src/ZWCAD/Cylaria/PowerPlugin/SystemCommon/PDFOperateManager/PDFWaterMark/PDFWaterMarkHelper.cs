@@ -77,18 +77,19 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark
                                                 string imagePagePositionString = tmpRow["watermark_position"].ToString();
 
                                                 imageBytes = tmpImageBytes;
-                                                // A cell that does not parse is set to 0, not left
-                                                // at its default.
-                                                int.TryParse(imageIsPutCenteredString, out imageIsPutCentered);
-                                                float.TryParse(imageAbsoluteXString, out imageAbsoluteX);
-                                                float.TryParse(imageAbsoluteYString, out imageAbsoluteY);
-                                                float.TryParse(imageRotationDegreesString, out imageRotationDegrees);
-                                                float.TryParse(imageScalePercentString, out imageScalePercent);
+                                                // A cell that does not parse keeps its default.
+                                                int intValue;
+                                                float floatValue;
+                                                imageIsPutCentered = int.TryParse(imageIsPutCenteredString, out intValue) ? intValue : imageIsPutCentered;
+                                                imageAbsoluteX = float.TryParse(imageAbsoluteXString, out floatValue) ? floatValue : imageAbsoluteX;
+                                                imageAbsoluteY = float.TryParse(imageAbsoluteYString, out floatValue) ? floatValue : imageAbsoluteY;
+                                                imageRotationDegrees = float.TryParse(imageRotationDegreesString, out floatValue) ? floatValue : imageRotationDegrees;
+                                                imageScalePercent = float.TryParse(imageScalePercentString, out floatValue) ? floatValue : imageScalePercent;
                                                 // transparent_degree is read as 0 to 1 here, whereas
                                                 // PDFDocWaterMarkHelper reads the same column as 0
                                                 // to 100.
-                                                float.TryParse(imageTransparencyString, out imageTransparency);
-                                                int.TryParse(imagePagePositionString, out imagePagePosition);
+                                                imageTransparency = float.TryParse(imageTransparencyString, out floatValue) ? floatValue : imageTransparency;
+                                                imagePagePosition = int.TryParse(imagePagePositionString, out intValue) ? intValue : imagePagePosition;
                                                 #endregion 初始换水印的各种参数
                                                 break;
                                             }
@@ -159,11 +160,9 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemCommon.PDFOperateManager.PDFWaterMark
                 //算出来ltorb旋转矩阵变化后的水印图片的TopRight的绝对坐标
                 if (imageIsPutCentered == -1)
                 {
-                    // Radians from degrees, used to measure the rotated image's extent. For
-                    // example, 30 degrees gives about 0.5236.
-                    float arc = (float)(imageRotationDegrees / 180f * Math.PI);
-                    float distWidth = (float)(Math.Cos(arc) * waterMarkImage.ScaledWidth + Math.Sin(arc) * waterMarkImage.ScaledHeight);
-                    float distHeight = (float)(Math.Cos(arc) * waterMarkImage.ScaledHeight + Math.Sin(arc) * waterMarkImage.ScaledWidth);
+                    // With the rotation set, the scaled size is already the rotated image's extent.
+                    float distWidth = waterMarkImage.ScaledWidth;
+                    float distHeight = waterMarkImage.ScaledHeight;
                     // Half the page minus half the rotated extent. For example, a 595 point wide
                     // page with a 200 point extent gives x = 197.5.
                     waterMarkImageAbsoluteX = pdfWidth / 2 - distWidth / 2;
