@@ -59,16 +59,16 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.DrawingCover
             string taskListFolderName = LocalTaskListHelper.GetTaskListFolderName(doc.Name);
             string taskListFolderPath = LocalTaskListHelper.GetTaskListFolderPath(doc.Name);
 
-            string projectName = string.Empty;
-            string projectCode = string.Empty;
-            string taskSpecialtyCode = string.Empty;
-            string taskVolumeCode = string.Empty;
+            string danJuBianHao = string.Empty;
+            string xiangMuBianHao = string.Empty;
+            string xiangMuZhangHao = string.Empty;
+            string xiangMuMingCheng = string.Empty;
 
             // The project keys come from splitting the task-list folder name tied to this drawing,
             // so a folder named differently yields empty keys and no data row.
-            LocalTaskListHelper.SplitTaskListFolderName(taskListFolderName, ref projectName, ref projectCode, ref taskSpecialtyCode, ref taskVolumeCode);
+            LocalTaskListHelper.SplitTaskListFolderName(taskListFolderName, ref danJuBianHao, ref xiangMuBianHao, ref xiangMuZhangHao, ref xiangMuMingCheng);
 
-            System.Data.DataTable dt = DrawingCoverData.GetDataTableOfDrawingCover(projectName,projectCode,taskSpecialtyCode,taskVolumeCode);
+            System.Data.DataTable dt = DrawingCoverData.GetDataTableOfDrawingCover(danJuBianHao,xiangMuBianHao,xiangMuZhangHao,xiangMuMingCheng);
             // With no matching row the project fields stay empty and the cover is still generated
             // with blanks.
             if (dt != null && dt.Rows.Count > 0)

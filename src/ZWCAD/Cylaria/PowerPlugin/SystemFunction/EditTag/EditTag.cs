@@ -62,15 +62,15 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
         {
             #region 用文件夹名称来补充编辑信息
             // The project record is found from the folder name of the open drawing, which is split
-            // into corp, project, folder and file ids.
+            // into the four task keys.
             string taskListFolderName = LocalTaskListHelper.GetTaskListFolderName(doc.Name);
-            string corpId = string.Empty;
-            string projectId = string.Empty;
-            string folder_id = string.Empty;
-            string file_id = string.Empty;
+            string danJuBianHao = string.Empty;
+            string xiangMuBianHao = string.Empty;
+            string xiangMuZhangHao = string.Empty;
+            string xiangMuMingCheng = string.Empty;
             LocalTaskListHelper.SplitTaskListFolderName(taskListFolderName,
-                ref corpId, ref projectId, ref folder_id, ref file_id);
-            System.Data.DataTable AutoTagInfo = (TagDatabase.GetTagInfoDataTable(corpId, projectId, folder_id, file_id));
+                ref danJuBianHao, ref xiangMuBianHao, ref xiangMuZhangHao, ref xiangMuMingCheng);
+            System.Data.DataTable AutoTagInfo = (TagDatabase.GetTagInfoDataTable(danJuBianHao, xiangMuBianHao, xiangMuZhangHao, xiangMuMingCheng));
             var Project_No = string.Empty;
             var Project_Name = string.Empty;
             var Project_Version = string.Empty;
@@ -95,13 +95,13 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.EditTag
                 Drawing_Number = Project_No + StartChar + "-" + Specialty_Code;
             }
             // The date default keeps only year and month, so a run on 2024-03-15 offers "2024-03";
-            // the day part s3 is not used.
+            // the day is not used.
             string RiQi = DateTime.Now.ToString("yyyy-MM-dd");
-            string[] ss = RiQi.Split('-');
-            string s1 = ss[0];
-            string s2 = ss[1];
-            string s3 = ss[2];
-            string RiQiTemp = s1 + '-' + s2;
+            string[] dateParts = RiQi.Split('-');
+            string year = dateParts[0];
+            string month = dateParts[1];
+            string day = dateParts[2];
+            string RiQiTemp = year + '-' + month;
             #endregion
             ObjectId[] ids = ssTkTag.GetObjectIds();
             // Values are read only from the first selected block; if the set is empty the form

@@ -420,8 +420,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
                     InformationForm.Show("单据编号为空，不能上传！");
                     return;
                 }
-                int rowsCount_design = this.dataGridView_SplitPdfFiles.Rows.Count;
-                if (rowsCount_design == 0)
+                int rowsCount_split = this.dataGridView_SplitPdfFiles.Rows.Count;
+                if (rowsCount_split == 0)
                 {
                     InformationForm.Show("没有分割图，不能上传！");
                     return;
@@ -546,8 +546,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
             qr.ToPDFBackground(pdfList, sender, e);
 
             //添加水印
-            AddWaterMark ame = new AddWaterMark();
-            ame.ToPDFBackground(pdfList, sender, e);
+            AddWaterMark waterMark = new AddWaterMark();
+            waterMark.ToPDFBackground(pdfList, sender, e);
 
             //上传PDF至服务器
             PDFUpload upload = new PDFUpload(this.DanJuBianHao);
@@ -589,10 +589,10 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
                 System.IO.Directory.CreateDirectory(PdfSplitFolderPath);
 
                 //愿本地图纸列表进行分割 然后转换为PDF格式
-                foreach (DataGridViewRow dgv in dgv_design.Rows)
+                foreach (DataGridViewRow dgvRow in dgv_design.Rows)
                 {
                     //源打印dwg文件
-                    string dwgFilePath = dgv.Cells["my_DesignFilePath"].Value.ToString();
+                    string dwgFilePath = dgvRow.Cells["my_DesignFilePath"].Value.ToString();
                     string fileName = Path.GetFileNameWithoutExtension(dwgFilePath);
                     // Design rows whose DWG file no longer exists are skipped without a message,
                     // so fewer sheets than rows can result.
@@ -772,12 +772,12 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
 
                 //循环判读是否有比较数据
                 bool hasCompareResultData = false;
-                foreach (DataGridViewRow vdgr in compareDataGridView.Rows)
+                foreach (DataGridViewRow dgvRow in compareDataGridView.Rows)
                 {
                     // A row counts only if both its current and its history result paths are
                     // non-empty. One such row is enough to allow the conversion.
-                    string currentResult = vdgr.Cells["DWGCurrentResultCompareFilePath"].Value.ToString();
-                    string historyResult = vdgr.Cells["DWGHistoryResultCompareFilePath"].Value.ToString();
+                    string currentResult = dgvRow.Cells["DWGCurrentResultCompareFilePath"].Value.ToString();
+                    string historyResult = dgvRow.Cells["DWGHistoryResultCompareFilePath"].Value.ToString();
                     if ((!string.IsNullOrEmpty(currentResult)) && (!string.IsNullOrEmpty(historyResult)))
                     {
                         hasCompareResultData = true;

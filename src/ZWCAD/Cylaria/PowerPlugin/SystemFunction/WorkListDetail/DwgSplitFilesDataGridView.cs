@@ -142,8 +142,8 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.WorkListDetail
                 DataGridViewRow TempRow = dgv.Rows[e.RowIndex];
                 // The split file path is opened, not the design file path; a cell left empty
                 // throws and ends up in the warning below.
-                string TempDesignFilePath = TempRow.Cells["my_SplitFilePath"].Value.ToString();
-                AcadDwgFile.OpenDwgFile(TempDesignFilePath);
+                string TempSplitFilePath = TempRow.Cells["my_SplitFilePath"].Value.ToString();
+                AcadDwgFile.OpenDwgFile(TempSplitFilePath);
             }
             catch (Exception ex)
             {
