@@ -85,7 +85,7 @@ namespace Tests
             Cad.Run("BJTQ", form =>
             {
                 ((EditTagForm)form).TuHao = "改过";
-                ((IButtonControl)((Form)form).CancelButton).PerformClick();
+                form.CancelButton.PerformClick();
             }, "30");
             Assert.Equal("P01S-A", Attribute(document, 0x30, "图号"));
 

@@ -114,7 +114,7 @@ namespace Tests
                 Assert.Equal(new[] { "9002 T-02 测试绝缘子 ZS-10 X2  只  绝缘子" }, Rows(document.Database.GetObjectId(false, handle, 0), "CylariaMaterial"));
             }
             Assert.Equal(new[] { "没有选择实体，请重新选取！" }, Cad.Run("PLBDWL", ""));
-            Assert.Equal(new[] { "没有选择材料！" }, Cad.Run("PLBDWL", form => ((IButtonControl)form.CancelButton).PerformClick(), "30"));
+            Assert.Equal(new[] { "没有选择材料！" }, Cad.Run("PLBDWL", form => form.CancelButton.PerformClick(), "30"));
         }
 
         [Fact]
@@ -156,7 +156,7 @@ namespace Tests
             Cad.Run("BJCLQC", form =>
             {
                 Type(form.Controls.OfType<DataGridView>().Single(), 0, "m_quantity", "9");
-                ((IButtonControl)form.CancelButton).PerformClick();
+                form.CancelButton.PerformClick();
             }, handle);
             Assert.Equal(new[] { "T-01 测试电缆 YJV-3x70 m 5 加长" }, Rows(tables[0], "SummaryTable"));
 

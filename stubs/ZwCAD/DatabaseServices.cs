@@ -458,8 +458,7 @@ namespace ZwSoft.ZwCAD.DatabaseServices
         public ObjectId LayoutId { get; internal set; }
         public ObjectId AppendEntity(Entity entity)
         {
-            Database database = Database;
-            database.Add(entity);
+            Database.Add(entity);
             entity.OwnerId = ObjectId;
             Entities.Add(entity.ObjectId);
             return entity.ObjectId;

@@ -51,10 +51,10 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.DrawingCover
 
                 // Starts empty so that a null service result still returns an empty table.
                 DataTable resultTable = new DataTable();
-                object tmpResultTable = WebServiceSQLQuery.BySQLQueryAndParameters(sql, parameterSet);
+                DataTable tmpResultTable = WebServiceSQLQuery.BySQLQueryAndParameters(sql, parameterSet);
                 if (tmpResultTable != null)
                 {
-                    resultTable = (DataTable)tmpResultTable;
+                    resultTable = tmpResultTable;
                 }
                 #endregion 初始化封面的数据
                 return resultTable;

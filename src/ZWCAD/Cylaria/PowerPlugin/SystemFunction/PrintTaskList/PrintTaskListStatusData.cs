@@ -12,7 +12,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList {
         /// </summary>
         /// <param name="participantName">参与者</param>
         public static DataTable GetPrintTaskListDataTable(string participantName) {
-            // On failure, including the cast, this shows the full exception text and then returns
+            // On failure this shows the full exception text and then returns
             // null, so callers must check for null.
             try {
                 System.Text.StringBuilder tsqlStringBuilder = new System.Text.StringBuilder();
@@ -84,8 +84,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList {
                 myParameterDataSet.Tables.Add( myParameterTable );
                 string tsqlString = tsqlStringBuilder.ToString();
                 //声明WebService.SQLquery
-                object myReturnDataTable = WebServiceSQLQuery.BySQLQueryAndParameters( tsqlString, myParameterDataSet );
-                return (DataTable)myReturnDataTable;
+                return WebServiceSQLQuery.BySQLQueryAndParameters( tsqlString, myParameterDataSet );
             } catch(Exception ex) {
                 System.Windows.Forms.MessageBox.Show( ex.ToString() );
                 return null;
@@ -183,8 +182,7 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskList {
                 myParameterDataSet.Tables.Add( myParameterTable );
                 string tsqlString = tsqlStringBuilder.ToString();
                 //声明WebService.SQLquery
-                object myReturnDataTable = WebServiceSQLQuery.BySQLQueryAndParameters( tsqlString , myParameterDataSet );
-                return (DataTable)myReturnDataTable;
+                return WebServiceSQLQuery.BySQLQueryAndParameters( tsqlString , myParameterDataSet );
             } catch(Exception ex) {
                 System.Windows.Forms.MessageBox.Show( ex.ToString() );
                 return null;
