@@ -34,19 +34,19 @@ namespace CommandCalling
                
                 // The three signatures at x 152.25 are spaced 10.5 apart downward (29.5, 19.0,
                 // 8.5); the fourth sits 45 to the left on the top row.
-                float scaleBottomLeft_x = 152.25f;
-                float scaleBottomLeft_y = 29.500f;
+                float scaleBottomLeft_x = DrawingFrameEleSignatureHelper.PI_ZHUN_REN_CAD_DISTANCE_TO_RIGHT;
+                float scaleBottomLeft_y = DrawingFrameEleSignatureHelper.PI_ZHUN_REN_CAD_DISTANCE_TO_BOTTOM;
 
-                float scaleBottomLeft1_x = 152.25f;
-                float scaleBottomLeft1_y = 19.000f;
-
-
-                float scaleBottomLeft2_x = 152.25f;
-                float scaleBottomLeft2_y = 8.50f;
+                float scaleBottomLeft1_x = DrawingFrameEleSignatureHelper.SHEN_HE_REN_CAD_DISTANCE_TO_RIGHT;
+                float scaleBottomLeft1_y = DrawingFrameEleSignatureHelper.SHEN_HE_REN_CAD_DISTANCE_TO_BOTTOM;
 
 
-                float scaleBottomLeft3_x = 107.25f;
-                float scaleBottomLeft3_y = 29.50f;
+                float scaleBottomLeft2_x = DrawingFrameEleSignatureHelper.JIAO_HE_REN_CAD_DISTANCE_TO_RIGHT;
+                float scaleBottomLeft2_y = DrawingFrameEleSignatureHelper.JIAO_HE_REN_CAD_DISTANCE_TO_BOTTOM;
+
+
+                float scaleBottomLeft3_x = DrawingFrameEleSignatureHelper.SHE_JI_REN_CAD_DISTANCE_TO_RIGHT;
+                float scaleBottomLeft3_y = DrawingFrameEleSignatureHelper.SHE_JI_REN_CAD_DISTANCE_TO_BOTTOM;
 
                 //, pdf文件PDF文件路径  签名图像字节流  缩放后左下角 x  缩放后左下角 y
                 DrawingFrameEleSignatureHelper.SetEleSignatureForDocument(pdfPath, pngBytes, scaleBottomLeft_x, scaleBottomLeft_y);
