@@ -377,16 +377,12 @@ namespace ZWCAD.Cylaria.PowerPlugin.SystemFunction.PrintTaskListDetail
         private void PrintTaskListDetailForm_Load(object sender, EventArgs e)
         {
             //初始化数据
-            DataGridView dgv1 = this.dataGridView_DesignFiles;
-            DataGridView dgv2 = this.dataGridView_SplitPdfFiles;
-            DataGridView dgv3 = this.dataGridView_Compare;
-            DataGridView dgv4 = this.dataGridView_PDFCompare;
             // The design and split PDF lists are filled from local folders keyed by bill number,
             // project number, project account and project name. All four header values must be set
             // before Load.
             LocalFilesLoad load = new LocalFilesLoad(this.DanJuBianHao, this.XiangMuBianHao, this.XiangMuZhangHao, this.XiangMuMingCheng);
-            load.ToDataGridViewDesignFiles(dgv1);
-            load.ToDataGridViewPdfPlotFiles(dgv2);
+            load.ToDataGridViewDesignFiles(this.dataGridView_DesignFiles);
+            load.ToDataGridViewPdfPlotFiles(this.dataGridView_SplitPdfFiles);
 
             //没有历史版本 禁用比较功能
             if (string.IsNullOrEmpty(this.HistoryDanJuBianHao) && string.IsNullOrEmpty(this.HistoryXiangMuBanBen))
